@@ -1251,11 +1251,11 @@ namespace Chant.SpeechKit
 				if (IsX64 ()) {
 					// unchecked lets -1 be cast to the audio format enum in a constant expression.
 					unchecked {
-						((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (null, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerification, (NSpeechKitX64Lib.ChantAudioFormat) - 1, null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitX64Lib.ChantAudioFormat) - 1, (NSpeechKitX64Lib.ChantRecordingStyle) 0);
+						((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (null, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerification, (NSpeechKitX64Lib.ChantAudioFormat) (-1), null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitX64Lib.ChantAudioFormat) (-1), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
 					}
 				} else {
 					unchecked {
-						((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (null, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerification, (NSpeechKitLib.ChantAudioFormat) - 1, null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitLib.ChantAudioFormat) - 1, (NSpeechKitLib.ChantRecordingStyle) 0);
+						((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (null, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerification, (NSpeechKitLib.ChantAudioFormat) (-1), null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitLib.ChantAudioFormat) (-1), (NSpeechKitLib.ChantRecordingStyle) 0);
 					}
 				}
 				ClearLastError ();
@@ -1272,9 +1272,9 @@ namespace Chant.SpeechKit
 			}
 			try {
 				if (IsX64 ()) {
-					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (null, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerification, unchecked((NSpeechKitX64Lib.ChantAudioFormat) - 1), sRecordingResult, (NSpeechKitX64Lib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitX64Lib.ChantRecordingStyle) eChantRecordingStyle);
+					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (null, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerification, unchecked((NSpeechKitX64Lib.ChantAudioFormat) (-1)), sRecordingResult, (NSpeechKitX64Lib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitX64Lib.ChantRecordingStyle) eChantRecordingStyle);
 				} else {
-					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (null, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerification, unchecked((NSpeechKitLib.ChantAudioFormat) - 1), sRecordingResult, (NSpeechKitLib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitLib.ChantRecordingStyle) eChantRecordingStyle);
+					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (null, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerification, unchecked((NSpeechKitLib.ChantAudioFormat) (-1)), sRecordingResult, (NSpeechKitLib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitLib.ChantRecordingStyle) eChantRecordingStyle);
 				}
 				ClearLastError ();
 			}catch (Exception exp) {
@@ -1298,19 +1298,19 @@ namespace Chant.SpeechKit
 					if (i == sRecording.Length - 4 && sRecording.Length > 4) {
 						if (IsX64 ()) {
 							unchecked {
-								((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, (NSpeechKitX64Lib.ChantAudioFormat) - 1, null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitX64Lib.ChantAudioFormat) - 1, (NSpeechKitX64Lib.ChantRecordingStyle) 0);
+								((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, (NSpeechKitX64Lib.ChantAudioFormat) (-1), null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitX64Lib.ChantAudioFormat) (-1), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
 							}
 						} else {
 							unchecked {
-								((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, (NSpeechKitLib.ChantAudioFormat) - 1, null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitLib.ChantAudioFormat) - 1, (NSpeechKitLib.ChantRecordingStyle) 0);
+								((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, (NSpeechKitLib.ChantAudioFormat) (-1), null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitLib.ChantAudioFormat) (-1), (NSpeechKitLib.ChantRecordingStyle) 0);
 							}
 						}
 						ClearLastError ();
 					} else {
 						if (IsX64 ()) {
-							((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerDictationFromFile, NSpeechKitX64Lib.ChantAudioFormat.ChantWAV11PCM, null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitX64Lib.ChantAudioFormat) - 1), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
+							((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerDictationFromFile, NSpeechKitX64Lib.ChantAudioFormat.ChantWAV11PCM, null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitX64Lib.ChantAudioFormat) (-1)), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
 						} else {
-							((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerDictationFromFile, NSpeechKitLib.ChantAudioFormat.ChantWAV11PCM, null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitLib.ChantAudioFormat) - 1), (NSpeechKitLib.ChantRecordingStyle) 0);
+							((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerDictationFromFile, NSpeechKitLib.ChantAudioFormat.ChantWAV11PCM, null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitLib.ChantAudioFormat) (-1)), (NSpeechKitLib.ChantRecordingStyle) 0);
 						}
 						ClearLastError ();
 					}
@@ -1330,9 +1330,9 @@ namespace Chant.SpeechKit
 			}
 			try {
 				if (IsX64 ()) {
-					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, unchecked((NSpeechKitX64Lib.ChantAudioFormat) - 1), sRecordingResult, (NSpeechKitX64Lib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitX64Lib.ChantRecordingStyle) eChantRecordingStyle);
+					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, unchecked((NSpeechKitX64Lib.ChantAudioFormat) (-1)), sRecordingResult, (NSpeechKitX64Lib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitX64Lib.ChantRecordingStyle) eChantRecordingStyle);
 				} else {
-					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, unchecked((NSpeechKitLib.ChantAudioFormat) - 1), sRecordingResult, (NSpeechKitLib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitLib.ChantRecordingStyle) eChantRecordingStyle);
+					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, unchecked((NSpeechKitLib.ChantAudioFormat) (-1)), sRecordingResult, (NSpeechKitLib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitLib.ChantRecordingStyle) eChantRecordingStyle);
 				}
 				ClearLastError ();
 			}catch (Exception exp) {
@@ -1365,9 +1365,9 @@ namespace Chant.SpeechKit
 			}
 			try {
 				if (IsX64 ()) {
-					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (bRecording, nRecordingSize, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerDictation, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormat, 0, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitX64Lib.ChantAudioFormat) - 1), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
+					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (bRecording, nRecordingSize, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerDictation, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormat, 0, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitX64Lib.ChantAudioFormat) (-1)), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
 				} else {
-					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (bRecording, nRecordingSize, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerDictation, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormat, 0, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitLib.ChantAudioFormat) - 1), (NSpeechKitLib.ChantRecordingStyle) 0);
+					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (bRecording, nRecordingSize, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerDictation, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormat, 0, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitLib.ChantAudioFormat) (-1)), (NSpeechKitLib.ChantRecordingStyle) 0);
 				}
 				ClearLastError ();
 			}catch (Exception exp) {

@@ -10,6 +10,12 @@ namespace Chant.SpeechKit
 	{
 		private int speakerIndex;
 		private object recognizer;
+
+		public NChantSpeaker(NChantSR nChantSR, int nSpeakerID)
+		{
+			recognizer = nChantSR;
+			speakerIndex = nSpeakerID;
+		}
 		static NChantSpeaker()
 		{
 		}

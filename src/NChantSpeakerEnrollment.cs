@@ -11,6 +11,13 @@ namespace Chant.SpeechKit
 		private int enrollmentIndex;
 		private int speakerIndex;
 		private object recognizer;
+
+		public NChantSpeakerEnrollment(NChantSR nChantSR, int nSpeakerID, int nEnrollmentID)
+		{
+			recognizer = nChantSR;
+			speakerIndex = nSpeakerID;
+			enrollmentIndex = nEnrollmentID;
+		}
 		static NChantSpeakerEnrollment()
 		{
 		}

@@ -339,6 +339,37 @@ namespace Chant.SpeechKit
         }
 
         /// <summary>
+        /// Returns an empty string, not null, when no interface is held or the call fails.
+        /// </summary>
+        public override string GetStringProperty(ChantStringProperty eChantStringProperty)
+        {
+            string sVal = "";
+
+            if (!HaveInterface())
+            {
+                SetLastException(0x80004002);
+                return sVal;
+            }
+            try
+            {
+                if (IsX64())
+                {
+                    sVal = this.mcChantAudioX64.GetStringProperty((NSpeechKitX64Lib.ChantStringProperty)eChantStringProperty);
+                }
+                else
+                {
+                    sVal = this.mcChantAudio.GetStringProperty((NSpeechKitLib.ChantStringProperty)eChantStringProperty);
+                }
+                ClearLastError();
+            }
+            catch (Exception exp)
+            {
+                SetLastError(exp);
+            }
+            return sVal;
+        }
+
+        /// <summary>
         /// Checks only the reference for the current bitness; null before creation and after
         /// Dispose.
         /// </summary>

@@ -22,6 +22,8 @@ namespace NSpeechKitLib
         CAFDefault = -1,
         /// <summary>No format is currently assigned</summary>
         CAFNoAssignedFormat = 0,
+        /// <summary>Same as CAFNoAssignedFormat: the file itself supplies its format</summary>
+        CHAF_NONE = CAFNoAssignedFormat,
         /// <summary>Text format</summary>
         CAFText,
         /// <summary>Nonstandard format</summary>
@@ -42,6 +44,8 @@ namespace NSpeechKitLib
         CAF11kHz8BitStereo,
         /// <summary>Standard 11 kHz 16-bit Mono. "CD Quality" mono</summary>
         CAF11kHz16BitMono,
+        /// <summary>Same as CAF11kHz16BitMono, the format of dictation from a file</summary>
+        ChantWAV11PCM = CAF11kHz16BitMono,
         /// <summary>Standard 11 kHz 16-bit Stereo</summary>
         CAF11kHz16BitStereo,
         /// <summary>12 kHz 8-bit mono</summary>
@@ -695,8 +699,10 @@ namespace NSpeechKitLib
         /// deprecated, use PlayVoice or Speak with streams of type WaveFormat.
         /// playback.</summary>
         CPOBuffer = 1,
+        CHPO_BUFFER = CPOBuffer,
         /// <summary>File type that was fed, or will be fed, to the sound recording functionality of ChantTTS.</summary>
         CPOFile,
+        CHPO_FILE_NAME = CPOFile,
         /// <summary>String type that was fed, or will be fed to the sound recording functionality of ChantTTS.</summary>
         CPOText,
         /// <summary>Stream type that was fed, or will be fed to the text to speech generator</summary>
@@ -780,6 +786,498 @@ namespace NSpeechKitLib
         /// <summary>Indicates that the speech recorded from the microphone input was/will be fed to the engine as a stream.</summary>
         CROStream,
         /// <summary>emulates CROStream</summary>
-        CROText
+        CROText,
+        /// <summary>Speech from a buffer is taken as dictation</summary>
+        RecordingSpeakerDictation,
+        /// <summary>Speech from a file is taken as dictation</summary>
+        RecordingSpeakerDictationFromFile,
+        /// <summary>Speech from the microphone is taken to verify the speaker</summary>
+        RecordingSpeakerVerification,
+        /// <summary>Speech from a file is taken to verify the speaker</summary>
+        RecordingSpeakerVerificationFromFile
+    }
+    /// <summary>Same members and values as Chant.Shared.ChantSpeechResource, which documents them.</summary>
+    public enum ChantSpeechResource
+    {
+        ChantSR_Command = 1,
+        ChantSpeechResource_CSREngineVocab = 1,
+        ChantSR_Statement = 2,
+        ChantSR_Dictation = 3,
+        ChantAudioDescriptor = 4,
+        Command = 5,
+        ChantSR_Control = 5,
+        EditControl = 6,
+        ListBox = 7,
+        ComboBox = 8,
+        Menu = 9,
+        ChantSR_Menu = 9,
+        CSRWindow = 10,
+        ChantSR_Window = 10,
+        ChantSR_Event = 11,
+        ChantSR_Alternate,
+        ChantSR_Word,
+        ChantSR_WordAlternate,
+        ChantSR_Engine,
+        ChantSR_Speaker,
+        ChantSR_Enrollment,
+        ChantSR_Domain,
+        ChantSR_DictationTopic,
+        ChantSR_DictationMacro,
+        ChantSR_DictationTemplate,
+        ChantSR_TemplateField,
+        ChantAudioInDevice,
+        ChantAudioOutDevice,
+        ChantAudioMixer,
+        ChantAudioMixerLine,
+        ChantAudioEvent,
+        ChantTTSEngine,
+        ChantTTSEvent
+    }
+    /// <summary>Same members and values as Chant.Shared.ChantResourceFunction, which documents them.</summary>
+    public enum ChantResourceFunction
+    {
+        None = 0,
+        ChantResourceFunction_Unspecified = 0,
+        VirtualKey = 1,
+        ChantResourceFunction_PostKeystroke = 1,
+        VirtualKeyAlt = 2,
+        ChantResourceFunction_PostKeyDown = 2,
+        VirtualKeyCtrl = 3,
+        ChantResourceFunction_PostKeyUp = 3,
+        VirtualKeyShift = 4,
+        ChantResourceFunction_PostKeyRepeat = 4,
+        ChantResourceFunction_ButtonPush = 5,
+        PushMenuButton = 6,
+        ChantResourceFunction_PushMenuButton = 6,
+        ChantResourceFunction_ClearPushUp = 7,
+        ChantResourceFunction_RaiseButton = 8,
+        ChantResourceFunction_DropListButton = 9,
+        ChantResourceFunction_ListSelection = 10,
+        ChantResourceFunction_SeqMode = 11,
+        SendMessage = 12,
+        FocusControl = 13,
+        ChantResourceFunction_Focus = 13,
+        ScrollUp = 14,
+        ChantResourceFunction_PageUp = 14,
+        ScrollDown = 15,
+        ChantResourceFunction_PageDown = 15,
+        MouseClickLeft = 16,
+        ChantResourceFunction_PostMouseClick = 16,
+        MouseClickMiddle = 17,
+        ChantResourceFunction_PostMouseLongClick = 17,
+        MouseClickRight = 18,
+        ChantResourceFunction_PostMouseDblClick = 18,
+        PressAndHold = 19,
+        PressOnce = 20
+    }
+    /// <summary>Same members and values as Chant.Shared.ChantStringProperty, which documents them.</summary>
+    public enum ChantStringProperty
+    {
+    }
+    /// <summary>Same members and values as Chant.Shared.ChantResourceNumberProperty, which documents them.</summary>
+    public enum ChantResourceNumberProperty
+    {
+        CHRN_BOOKMARK_NUM = 1,
+        CHRN_BOOKMARK_OPTION,
+        CHRN_BYTES,
+        CHRN_CALLBACK,
+        CHRN_EOF,
+        CHRN_FLAGS,
+        CHRN_ID,
+        CHRN_INTERFERENCE,
+        CHRN_IUNKNOWN_RESULT,
+        CHRN_LEVEL,
+        CHRN_NUMBER_PROPERTY,
+        CHRN_NUMBER_PROPERTY_VAL,
+        CHRN_PROGRESS,
+        CHRN_REASON,
+        CHRN_RESOURCE_ID,
+        CHRN_STRING_PROPERTY,
+        CHRN_TRAINING,
+        CHRY_BUFFER,
+        CHRY_LEFT,
+        CHRY_PROCESSED,
+        CHRY_TIME_STAMP_BEGIN,
+        CHRY_TIME_STAMP_END,
+        EventChantAudioFormat,
+        CHANT_RESOURCE_IXTTS_EVT_BYTECPOFFSET_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_CURRENTVISEME_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_DURATION_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_ENGINEPHONEME_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_FLUSH_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_HINTS_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_IPAPHONEME_CHR_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_JAWOPEN_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_LENGTH_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_LIPTENSION_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_MOUTHHEIGHT_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_MOUTHUPTURN_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_MOUTHWIDTH_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_NEXTVISEME_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_PHONEMECURRENTID_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_PHONEMENEXTID_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_POSITION_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_TEETHLOWERVISIBLE_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_TEETHUPPERVISIBLE_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_TIMESTAMP_NUM_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_TONGUEPOSN_NUM_PROP,
+        AltAudioSizeBytes,
+        AltAudioSizeTime,
+        AltAudioStreamOffset,
+        AltAudioTimeOffset,
+        AltBeginTime,
+        AltConfidence,
+        AltConfidenceActual,
+        AltConfidenceEngine,
+        AltConfidenceRequired,
+        AltDisplayAttributes,
+        AltEndTime,
+        AltID,
+        AltPropertyID,
+        AltRetainedSizeBytes,
+        AltRetainedStreamOffset,
+        AltScore,
+        AltTag,
+        AltType,
+        AltVal,
+        WordAudioSizeBytes,
+        WordAudioSizeTime,
+        WordAudioStreamOffset,
+        WordAudioTimeOffset,
+        WordBeginTime,
+        WordConfidence,
+        WordConfidenceActual,
+        WordConfidenceEngine,
+        WordConfidenceRequired,
+        WordDisplayAttributes,
+        WordEndTime,
+        WordID,
+        WordPropertyID,
+        WordRetainedSizeBytes,
+        WordRetainedStreamOffset,
+        WordScore,
+        WordTag,
+        WordType,
+        WordVal,
+        WordAltConfidence,
+        WordAltID,
+        WordAltScore,
+        SPDATAAPI,
+        SPDATAENGINEFEATURES,
+        CSRSPDATAFEATURES,
+        CSRSPDATAGRAMMARS,
+        CSRSPDATAINTERFACES,
+        CSRSPDATALANGUAGE,
+        CSRSPDATAMAXWORDSSTATEGRAMMAR,
+        CSRSPDATAMAXWORDSVOCAB,
+        CSRSPDATASEQUENCING,
+        CHSR_NUMBER_MACRO_AFFECT,
+        CHSR_NUMBER_MACRO_CASING,
+        CHSR_NUMBER_MACRO_IMMEXPAND,
+        CHSR_NUMBER_MACRO_JOINDIGIT,
+        CHSR_NUMBER_MACRO_JOINLEFT,
+        CHSR_NUMBER_MACRO_JOINRIGHT,
+        CHSR_NUMBER_MACRO_TAGBEGIN,
+        CHSR_NUMBER_MACRO_TAGCOUNT,
+        CHSR_NUMBER_MACRO_TAGEND,
+        CHSR_NUMBER_MACRO_TYPE,
+        CHSR_NUMBER_MACROTEMPLATE_AFFECT,
+        CHSR_NUMBER_MACROTEMPLATE_CASING,
+        CHSR_NUMBER_MACROTEMPLATE_IMMEXPAND,
+        CHSR_NUMBER_MACROTEMPLATE_JOINDIGIT,
+        CHSR_NUMBER_MACROTEMPLATE_JOINLEFT,
+        CHSR_NUMBER_MACROTEMPLATE_JOINRIGHT,
+        CHSR_NUMBER_MACROTEMPLATE_TAGBEGIN,
+        CHSR_NUMBER_MACROTEMPLATE_TAGCOUNT,
+        CHSR_NUMBER_MACROTEMPLATE_TAGEND,
+        CHSR_NUMBER_MACROTEMPLATE_TYPE,
+        DictTemplFieldNumsel,
+        DictTemplFieldPosition,
+        DictTemplFieldType,
+        CHTT_NUMBER_ENGINE_AGE,
+        CHTT_NUMBER_ENGINE_API,
+        CHTT_NUMBER_ENGINE_ENGINEFEATURES,
+        CHTT_NUMBER_ENGINE_FEATURES,
+        CHTT_NUMBER_ENGINE_GENDER,
+        CHTT_NUMBER_ENGINE_INTERFACES,
+        CHTT_NUMBER_ENGINE_LANGUAGEID,
+        CHANT_RESOURCE_IXTTSAUDIOIN_DEVICE_CHANNELS_NUM_PROP,
+        CHANT_RESOURCE_IXTTSAUDIOIN_DEVICE_DRIVERVERSION_NUM_PROP,
+        CHANT_RESOURCE_IXTTSAUDIOIN_DEVICE_FORMATS_NUM_PROP,
+        CHANT_RESOURCE_IXTTSAUDIOIN_DEVICE_MANUFACTURERID_NUM_ROP,
+        CHANT_RESOURCE_IXTTSAUDIOIN_DEVICE_PRODUCTID_NUM_PROP,
+        CHAU_NUMBER_OUTDEVICE_CHANNELS,
+        CHAU_NUMBER_OUTDEVICE_DRIVERVERSION,
+        CHAU_NUMBER_OUTDEVICE_FORMATS,
+        CHAU_NUMBER_OUTDEVICE_MANFID,
+        CHAU_NUMBER_OUTDEVICE_PRODID,
+        CHAU_NUMBER_OUTDEVICE_SUPPORT,
+        CHRN_DESTINATIONS,
+        CHRN_DRIVER_VERSION,
+        CHRN_MANUFACTURER_ID,
+        CHRN_PRODUCT_ID,
+        CHRN_SUPPORT,
+        MXDV,
+        MXID,
+        MXL,
+        MXLC,
+        MXLCOMPTYPE,
+        MXLCONNECTIONS,
+        MXLCONTROLS,
+        MXLD,
+        MXLLID,
+        MXLS,
+        MXLT,
+        MXLU,
+        MXMID,
+        MXPID,
+        EventBuffer = CHRY_BUFFER,
+        EventBytes = CHRN_BYTES,
+        EventChantCallback = CHRN_CALLBACK,
+        EventID = CHRN_ID,
+        EventLeft = CHRY_LEFT,
+        EventProcessed = CHRY_PROCESSED,
+        EventResourceID = CHRN_RESOURCE_ID,
+        CHANT_RESOURCE_IXTTS_EVT_BOOKMARK_NUM_PROP = CHRN_BOOKMARK_NUM,
+        CHANT_RESOURCE_IXTTS_EVT_BUFFER_PROP = CHRY_BUFFER,
+        CHANT_RESOURCE_IXTTS_EVT_BYTES_NUM_PROP = CHRN_BYTES,
+        CHANT_RESOURCE_IXTTS_EVT_CALLBACK_NUM_PROP = CHRN_CALLBACK,
+        CHANT_RESOURCE_IXTTS_EVT_EOF_NUM_PROP = CHRN_EOF,
+        CHANT_RESOURCE_IXTTS_EVT_FLAGS_NUM_PROP = CHRN_FLAGS,
+        CHANT_RESOURCE_IXTTS_EVT_ID_NUM_PROP = CHRN_ID,
+        CHANT_RESOURCE_IXTTS_EVT_LEFT_NUM_PROP = CHRY_LEFT,
+        CHANT_RESOURCE_IXTTS_EVT_LEVEL_NUM_PROP = CHRN_LEVEL,
+        CHANT_RESOURCE_IXTTS_EVT_NUM_PROP_NUM_PROP = CHRN_NUMBER_PROPERTY,
+        CHANT_RESOURCE_IXTTS_EVT_NUM_PROP_VAL_NUM_PROP = CHRN_NUMBER_PROPERTY_VAL,
+        CHANT_RESOURCE_IXTTS_EVT_PROCESSED_NUM_PROP = CHRY_PROCESSED,
+        CHANT_RESOURCE_IXTTS_EVT_PROGRESS_NUM_PROP = CHRN_PROGRESS,
+        CHANT_RESOURCE_IXTTS_EVT_REASON_NUM_PROP = CHRN_REASON,
+        CHANT_RESOURCE_IXTTS_EVT_STR_PROP_NUM_PROP = CHRN_STRING_PROPERTY
+    }
+    /// <summary>Same members and values as Chant.Shared.ChantResourceStringProperty, which documents them.</summary>
+    public enum ChantResourceStringProperty
+    {
+        CHSR_STRING_SPEAKER_NAME = 45,
+        CHSR_STRING_SPEAKER_DESCRIPTION = 46,
+        CHSR_STRING_ENROLLMENT_DESCRIPTION = 47,
+        CHSR_STRING_ENROLLMENT_ID = 48,
+        CHSR_STRING_ENROLLMENT_LANGUAGE = 49,
+        CHRP_ANNOTATED_PHRASE,
+        CHRP_COMMAND,
+        CHRP_FILE,
+        CHRP_FUNCTION,
+        CHRP_PHONEMES,
+        CHRP_PHRASE,
+        CHRP_STRING_PROPERTY_VAL,
+        CHRP_TEXT,
+        CHANT_RESOURCE_IXTTS_EVT_BOOKMARK_STR_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_PHONEMECURRENT_STR_PROP,
+        CHANT_RESOURCE_IXTTS_EVT_PHONEMENEXT_STR_PROP,
+        GVPAnnotatedPhrase,
+        GVPCommand,
+        GVPPhonemes,
+        GVPPhrase,
+        GVPText,
+        AltDisplayText,
+        AltLexicalText,
+        AltPhoneme,
+        AltPropertyName,
+        AltValStr,
+        WordDisplayText,
+        WordLexicalText,
+        WordPhoneme,
+        WordPropertyName,
+        WordValStr,
+        WordAltDisplayText,
+        WordAltLexicalText,
+        SPDATAID,
+        SPDATAMFGNAME,
+        SPDATAPRODUCT,
+        SRSPDIALECT,
+        SRSPENGINE,
+        DomainAlphabet,
+        DomainDescription,
+        DomainDomain,
+        DomainLanguage,
+        DictTopicDescription,
+        DictTopicTopic,
+        CHSR_STRING_MACRO_DESCRIPTION,
+        CHSR_STRING_MACRO_DOMAIN,
+        CHSR_STRING_MACRO_NAME,
+        CHSR_STRING_MACRO_TEXT,
+        CHSR_STRING_MACROTEMPLATE_DESCRIPTION,
+        CHSR_STRING_MACROTEMPLATE_DOMAIN,
+        CHSR_STRING_MACROTEMPLATE_NAME,
+        CHSR_STRING_MACROTEMPLATE_TEXT,
+        DictTemplFieldDefaultText,
+        DictTemplFieldPrompt,
+        DictTemplFieldSelWords,
+        CHTT_STRING_ENGINE_DIALECT,
+        CHTT_STRING_ENGINE_ENGINE,
+        CHTT_STRING_ENGINE_ID,
+        CHTT_STRING_ENGINE_MFGNAME,
+        CHTT_STRING_ENGINE_PRODUCTNAME,
+        CHTT_STRING_ENGINE_SPEAKER,
+        CHTT_STRING_ENGINE_STYLE,
+        CHANT_RESOURCE_IXTTSAUDIOIN_DEVICE_PRODUCTNAME_STR_PROP,
+        CHAU_STRING_OUTDEVICE_PRODNAME,
+        CHRP_PRODUCT_NAME,
+        MXLNAME,
+        MXLPRODUCT,
+        MXLSHORTNAME,
+        EventFile = CHRP_FILE,
+        EventFunction = CHRP_FUNCTION,
+        EventText = CHRP_TEXT,
+        CHANT_RESOURCE_IXTTS_EVT_FILE_STR_PROP = CHRP_FILE,
+        CHANT_RESOURCE_IXTTS_EVT_FUNCTION_STR_PROP = CHRP_FUNCTION,
+        CHANT_RESOURCE_IXTTS_EVT_STR_PROP_VAL_STR_PROP = CHRP_STRING_PROPERTY_VAL,
+        CHANT_RESOURCE_IXTTS_EVT_TEXT_STR_PROP = CHRP_TEXT
+    }
+    /// <summary>Same members and values as Chant.Shared.ChantRecordingResult, which documents them.</summary>
+    public enum ChantRecordingResult
+    {
+        RecordingResultFAR = 1
+    }
+    /// <summary>Same members and values as Chant.Shared.ChantRecordingStyle, which documents them.</summary>
+    public enum ChantRecordingStyle
+    {
+    }
+    /// <summary>The recognizer's events, raised to each attached sink.</summary>
+    public interface _INChantSREvents
+    {
+        void ClientHasEvent();
+        void ClientCommandTableEvent(string param0, int param1);
+        void ClientFocusControlEvent(string param0, int param1);
+    }
+    public delegate void _INChantSREvents_ClientHasEventEventHandler();
+    public delegate void _INChantSREvents_ClientCommandTableEventEventHandler(string param0, int param1);
+    public delegate void _INChantSREvents_ClientFocusControlEventEventHandler(string param0, int param1);
+    /// <summary>Adding a handler attaches a sink; removing it detaches the sink.</summary>
+    public interface _INChantSREvents_Event
+    {
+        event _INChantSREvents_ClientHasEventEventHandler ClientHasEvent;
+        event _INChantSREvents_ClientCommandTableEventEventHandler ClientCommandTableEvent;
+        event _INChantSREvents_ClientFocusControlEventEventHandler ClientFocusControlEvent;
+    }
+    /// <summary>The audio object's event, raised to each attached sink.</summary>
+    public interface _INChantAudioEvents
+    {
+        void ClientHasEvent();
+    }
+    public delegate void _INChantAudioEvents_ClientHasEventEventHandler();
+    public interface _INChantAudioEvents_Event
+    {
+        event _INChantAudioEvents_ClientHasEventEventHandler ClientHasEvent;
+    }
+    /// <summary>The text-to-speech object's event, raised to each attached sink.</summary>
+    public interface _INChantTTSEvents
+    {
+        void ClientHasEvent();
+    }
+    public delegate void _INChantTTSEvents_ClientHasEventEventHandler();
+    public interface _INChantTTSEvents_Event
+    {
+        event _INChantTTSEvents_ClientHasEventEventHandler ClientHasEvent;
+    }
+    /// <summary>
+    /// The recognizer. Failures are thrown as COMException whose message ends with the HRESULT,
+    /// "(Exception from HRESULT: 0x80070057)".
+    /// </summary>
+    public interface INChantSR
+    {
+        void AddResource(ChantSpeechResource eChantSpeechResource, int nResourceID, string sResource);
+        void AnswerCall(object pIUnknownCall);
+        void CorrectWords(int nResourceID, int nAlternate, string sCorrectWords, int nOptions);
+        int DefineResource(ChantSpeechResource eChantSpeechResource, object oDescriptor, ChantResourceFunction eChantResourceFunction, int hWnd, int hWndForm, int nOption, int nResourceID);
+        void DisableResource(ChantSpeechResource eChantSpeechResource, int nResourceID);
+        void DisableRule(string sRule, int nResourceID);
+        void DisconnectCall(object pIUnknownCall);
+        void EnableResource(ChantSpeechResource eChantSpeechResource, int nResourceID);
+        void EnableResourceExclusive(ChantSpeechResource eChantSpeechResource, int nResourceID);
+        void EnableRule(string sRule, int nResourceID);
+        void ExportResource(ChantSpeechResource eChantSpeechResource, string sFileName, string sName, string sDescription, int nOptions);
+        object GetChantSR();
+        int GetNumberProperty(ChantNumberProperty eChantNumberProperty);
+        Array GetResourceByteArrayProperty(ChantResourceNumberProperty eChantResourceNumberProperty, int nIndex1, int nIndex2, int nIndex3);
+        int GetResourceCount(ChantSpeechResource eChantSpeechResource, int nIndex1, int nIndex2);
+        ulong GetResourceLargeNumberProperty(ChantResourceNumberProperty eChantResourceNumberProperty, int nIndex1, int nIndex2, int nIndex3);
+        int GetResourceNumberProperty(ChantResourceNumberProperty eChantResourceNumberProperty, int nIndex1, int nIndex2, int nIndex3);
+        string GetResourceStringProperty(ChantResourceStringProperty eChantResourceStringProperty, int nIndex1, int nIndex2, int nIndex3);
+        string GetStringProperty(ChantStringProperty eChantStringProperty);
+        ChantSpeechResource GetVocabType(int nResourceID);
+        void ImportResource(ChantSpeechResource eChantSpeechResource, string sFileName, string sName);
+        void InvokeResource(ChantSpeechResource eChantSpeechResource, int nResourceID);
+        bool IsResourceEnabled(ChantSpeechResource eChantSpeechResource, int nResourceID);
+        bool IsRuleEnabled(string sRule, int nResourceID);
+        bool IsSupported(ChantEnumeration eChantEnumeration, int nConstant);
+        void PauseRecording();
+        void PlaybackWords(int nResourceID);
+        void PostMessage(int hWnd, int nMsg, int wParam, int lParam);
+        void PostVirtualKeyEvent(int nVKey, int nAVKey);
+        void PostVirtualMouseEvent(ChantResourceFunction eChantResourceFunction, int nX, int nY, int nOption);
+        void RegisterCallback(ChantCallback eChantCallback);
+        void RemoveResource(ChantSpeechResource eChantSpeechResource, int nResourceID, string sResource);
+        void ResumeRecording();
+        int RetainResource(ChantSpeechResource eChantSpeechResource, int nResourceID);
+        void SetMicOn(bool bMicOn);
+        void SetNumberProperty(ChantNumberProperty eChantNumberProperty, int nVal);
+        void SetStringProperty(ChantStringProperty eChantStringProperty, string sVal);
+        void ShowDialog(ChantDialog eChantDialog, int hWnd, string sTitle, string sOptions);
+        void StartRecording(object oRecording, int nRecordingSize, ChantRecordingObject eChantRecordingObject, ChantAudioFormat eChantAudioFormat, object oRecordingResult, ChantRecordingResult eChantRecordingResult, ChantAudioFormat eChantAudioFormatRecordingResult, ChantRecordingStyle eChantRecordingStyle);
+        void StopRecording();
+        void UnregisterCallback(ChantCallback eChantCallback);
+    }
+    /// <summary>The audio player, recorder and devices; failures are thrown as for INChantSR.</summary>
+    public interface INChantAudio
+    {
+        int GetNumberProperty(ChantNumberProperty eChantNumberProperty);
+        Array GetResourceByteArrayProperty(ChantResourceNumberProperty eChantResourceNumberProperty, int nIndex1, int nIndex2, int nIndex3);
+        int GetResourceCount(ChantSpeechResource eChantSpeechResource, int nIndex1, int nIndex2);
+        ulong GetResourceLargeNumberProperty(ChantResourceNumberProperty eChantResourceNumberProperty, int nIndex1, int nIndex2, int nIndex3);
+        int GetResourceNumberProperty(ChantResourceNumberProperty eChantResourceNumberProperty, int nIndex1, int nIndex2, int nIndex3);
+        string GetResourceStringProperty(ChantResourceStringProperty eChantResourceStringProperty, int nIndex1, int nIndex2, int nIndex3);
+        string GetStringProperty(ChantStringProperty eChantStringProperty);
+        void PausePlayback();
+        void RegisterCallback(ChantCallback eChantCallback);
+        void RemoveResource(ChantSpeechResource eChantSpeechResource, int nResourceID);
+        void ResumePlayback();
+        int RetainResource(ChantSpeechResource eChantSpeechResource, int nResourceID);
+        void SetNumberProperty(ChantNumberProperty eChantNumberProperty, int nVal);
+        void SetStringProperty(ChantStringProperty eChantStringProperty, string sVal);
+        void ShowDialog(ChantDialog eChantDialog, int hWnd, string sTitle, string sOptions);
+        uint SkipPlayback(int nSkipType, int nVal);
+        void StartPlayback(int nDeviceID, object oPlayback, int nPlaybackSize, ChantPlaybackObject eChantPlaybackObject, ChantAudioFormat eChantAudioFormat, ChantPlaybackStyle eChantPlaybackStyle);
+        void StartRecording(int nDeviceID, string sRecordingResult, ChantRecordingResult eChantRecordingResult, ChantAudioFormat eChantAudioFormatRecordingResult);
+        void StopPlayback();
+        void StopRecording();
+        void UnregisterCallback(ChantCallback eChantCallback);
+    }
+    /// <summary>The text-to-speech voice; failures are thrown as for INChantSR.</summary>
+    public interface INChantTTS
+    {
+        int GetNumberProperty(ChantNumberProperty eChantNumberProperty);
+        Array GetResourceByteArrayProperty(ChantResourceNumberProperty eChantResourceNumberProperty, int nIndex1, int nIndex2, int nIndex3);
+        int GetResourceCount(ChantSpeechResource eChantSpeechResource, int nIndex1, int nIndex2);
+        ulong GetResourceLargeNumberProperty(ChantResourceNumberProperty eChantResourceNumberProperty, int nIndex1, int nIndex2, int nIndex3);
+        int GetResourceNumberProperty(ChantResourceNumberProperty eChantResourceNumberProperty, int nIndex1, int nIndex2, int nIndex3);
+        string GetResourceStringProperty(ChantResourceStringProperty eChantResourceStringProperty, int nIndex1, int nIndex2, int nIndex3);
+        string GetStringProperty(ChantStringProperty eChantStringProperty);
+        void PostVirtualKeyEvent(int nVKey, int nAVKey);
+        void PostVirtualMouseEvent(ChantResourceFunction eChantResourceFunction, int nX, int nY, int nOption);
+        void RegisterCallback(ChantCallback eChantCallback);
+        void StartPlayback(object oPlayback, int nPlaybackSize, ChantPlaybackObject eChantPlaybackObject, ChantAudioFormat eChantAudioFormat, ChantPlaybackStyle eChantPlaybackStyle);
+        void UnregisterCallback(ChantCallback eChantCallback);
+    }
+    /// <summary>The recognizer object: its methods and its events.</summary>
+    public interface NChantSR : INChantSR, _INChantSREvents_Event
+    {
+    }
+    /// <summary>The audio object: its methods and its event.</summary>
+    public interface NChantAudio : INChantAudio, _INChantAudioEvents_Event
+    {
+    }
+    /// <summary>The text-to-speech object: its methods and its event.</summary>
+    public interface NChantTTS : INChantTTS, _INChantTTSEvents_Event
+    {
     }
 }
