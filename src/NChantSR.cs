@@ -46,6 +46,41 @@ namespace Chant.SpeechKit
 			return (IntPtr.Size == 8);
 		}
 
+		public NChantSR () : this (null)
+		{
+		}
+
+		/// <summary>
+		/// Creates the recognizer of the process's bitness and its command table. Events are
+		/// raised on the owner's thread; with no owner, on a worker thread. A failure to create is
+		/// recorded as the last error and leaves HaveInterface false.
+		/// </summary>
+		public NChantSR (object owner)
+		{
+			mcOwner = owner;
+			nCommandTable = new NCommandTable (this);
+			ClientCommandTableEvent += new ClientCommandTableEventHandler (nCommandTable.FireCommandTableEvent);
+			ClientFocusControlEvent += new ClientFocusControlEventHandler (nCommandTable.FireFocusControlEvent);
+			try {
+				if (IsX64 ()) {
+					NSpeechKitX64Lib.NChantSR chantSR = new NSpeechKitX64Lib.NChantSRClass ();
+					chantSR.ClientHasEvent += new NSpeechKitX64Lib._INChantSREvents_ClientHasEventEventHandler (FireHasEvent);
+					chantSR.ClientCommandTableEvent += new NSpeechKitX64Lib._INChantSREvents_ClientCommandTableEventEventHandler (FireClientCommandTableEvent);
+					chantSR.ClientFocusControlEvent += new NSpeechKitX64Lib._INChantSREvents_ClientFocusControlEventEventHandler (FireClientFocusControlEvent);
+					mcChantSRX64 = chantSR;
+				} else {
+					NSpeechKitLib.NChantSR chantSR = new NSpeechKitLib.NChantSRClass ();
+					chantSR.ClientHasEvent += new NSpeechKitLib._INChantSREvents_ClientHasEventEventHandler (FireHasEvent);
+					chantSR.ClientCommandTableEvent += new NSpeechKitLib._INChantSREvents_ClientCommandTableEventEventHandler (FireClientCommandTableEvent);
+					chantSR.ClientFocusControlEvent += new NSpeechKitLib._INChantSREvents_ClientFocusControlEventEventHandler (FireClientFocusControlEvent);
+					mcChantSR = chantSR;
+				}
+				ClearLastError ();
+			} catch (Exception exp) {
+				SetLastError (exp);
+			}
+		}
+
 		/// <summary>
 		/// The finaliser also releases the COM object, on the finaliser thread.
 		/// </summary>
@@ -410,21 +445,21 @@ namespace Chant.SpeechKit
 	
 		/// <summary>
 		/// Only the interface for the current bitness is released, since HaveInterface only ever
-		/// consults that one.
+		/// consults that one; it is released only when it is a COM object, and dropped either way.
 		/// </summary>
 		private void Dispose (bool disposing)
 		{
 			if (! (this.disposed)) {
 				if (IsX64 ()) {
-					if (mcChantSRX64 != null) {
+					if (mcChantSRX64 != null && System.Runtime.InteropServices.Marshal.IsComObject (mcChantSRX64)) {
 						System.Runtime.InteropServices.Marshal.ReleaseComObject (mcChantSRX64);
-						mcChantSRX64 = null;
 					}
+					mcChantSRX64 = null;
 				} else {
-					if (mcChantSR != null) {
+					if (mcChantSR != null && System.Runtime.InteropServices.Marshal.IsComObject (mcChantSR)) {
 					System.Runtime.InteropServices.Marshal.ReleaseComObject (mcChantSR);
-					mcChantSR = null;
 				}
+				mcChantSR = null;
 			}
 		}
 		// Set even when nothing was released, so a second Dispose or the finaliser does nothing.

@@ -35,6 +35,40 @@ namespace Chant.SpeechKit
             return System.IntPtr.Size == 8;
         }
 
+        public NChantTTS() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// Creates the text-to-speech object of the process's bitness. HasEvent is raised on the
+        /// owner's thread; with no owner, on a worker thread. A failure to create is recorded as
+        /// the last error and leaves HaveInterface false.
+        /// </summary>
+        public NChantTTS(object owner)
+        {
+            this.mcOwner = owner;
+            try
+            {
+                if (IsX64())
+                {
+                    NSpeechKitX64Lib.NChantTTS chantTTS = new NSpeechKitX64Lib.NChantTTSClass();
+                    chantTTS.ClientHasEvent += new NSpeechKitX64Lib._INChantTTSEvents_ClientHasEventEventHandler(FireHasEvent);
+                    this.mcChantTTSX64 = chantTTS;
+                }
+                else
+                {
+                    NSpeechKitLib.NChantTTS chantTTS = new NSpeechKitLib.NChantTTSClass();
+                    chantTTS.ClientHasEvent += new NSpeechKitLib._INChantTTSEvents_ClientHasEventEventHandler(FireHasEvent);
+                    this.mcChantTTS = chantTTS;
+                }
+                ClearLastError();
+            }
+            catch (Exception exp)
+            {
+                SetLastError(exp);
+            }
+        }
+
         ~NChantTTS()
         {
             Dispose(false);

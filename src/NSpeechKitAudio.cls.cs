@@ -44,6 +44,40 @@ namespace Chant.SpeechKit
             return System.IntPtr.Size == 8;
         }
 
+        public NChantAudio() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// Creates the audio object of the process's bitness. HasEvent is raised on the owner's
+        /// thread; with no owner, on a worker thread. A failure to create is recorded as the last
+        /// error and leaves HaveInterface false.
+        /// </summary>
+        public NChantAudio(object owner)
+        {
+            this.mcOwner = owner;
+            try
+            {
+                if (IsX64())
+                {
+                    NSpeechKitX64Lib.NChantAudio chantAudio = new NSpeechKitX64Lib.NChantAudioClass();
+                    chantAudio.ClientHasEvent += new NSpeechKitX64Lib._INChantAudioEvents_ClientHasEventEventHandler(FireHasEvent);
+                    this.mcChantAudioX64 = chantAudio;
+                }
+                else
+                {
+                    NSpeechKitLib.NChantAudio chantAudio = new NSpeechKitLib.NChantAudioClass();
+                    chantAudio.ClientHasEvent += new NSpeechKitLib._INChantAudioEvents_ClientHasEventEventHandler(FireHasEvent);
+                    this.mcChantAudio = chantAudio;
+                }
+                ClearLastError();
+            }
+            catch (Exception exp)
+            {
+                SetLastError(exp);
+            }
+        }
+
         /// <summary>
         /// Finalizer path: passes false but still releases the COM object, because the branch in
         /// Dispose does not look at the flag.
@@ -65,8 +99,9 @@ namespace Chant.SpeechKit
 
         /// <summary>
         /// Runs at most once; the disposed flag makes repeated Dispose calls and the later
-        /// finalizer no-ops. Only the reference matching the current bitness is released and set to
-        /// null. After this every wrapper call fails the HaveInterface check.
+        /// finalizer no-ops. Only the reference matching the current bitness is released, when it
+        /// is a COM object, and set to null either way. After this every wrapper call fails the
+        /// HaveInterface check.
         /// </summary>
         private void Dispose(bool disposing)
         {  
@@ -74,19 +109,19 @@ namespace Chant.SpeechKit
             {  
                 if(IsX64())
                 {
-                    if (this.mcChantAudioX64 != null)
+                    if (this.mcChantAudioX64 != null && Marshal.IsComObject(this.mcChantAudioX64))
                     {
                         Marshal.ReleaseComObject(this.mcChantAudioX64);
-                        this.mcChantAudioX64 = null;
                     }
+                    this.mcChantAudioX64 = null;
                 }
                 else
                 {
-                    if (this.mcChantAudio != null)
+                    if (this.mcChantAudio != null && Marshal.IsComObject(this.mcChantAudio))
                     {
                         Marshal.ReleaseComObject(this.mcChantAudio);
-                        this.mcChantAudio = null;
                     }
+                    this.mcChantAudio = null;
                 }
             }  
             // Set even when the body was skipped, so the flag stays true once any Dispose has run.
