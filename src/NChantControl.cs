@@ -20,10 +20,10 @@ namespace Chant.SpeechKit
 		{
 			m_component = component;
 			m_componentOwner = componentOwner;
-			// Reading Handle forces the window to be created, and the cast throws if the component
-			// is not a Windows Forms Control; a null component leaves the handle zero.
-			m_hWnd = (component == null) ? IntPtr.Zero :
-				((System.Windows.Forms.Control) component).Handle;
+			// Reading Handle forces the window to be created; a component that is not a Windows
+			// Forms Control, such as a MenuItem, or a null one leaves the handle zero.
+			m_hWnd = (component is System.Windows.Forms.Control) ?
+				((System.Windows.Forms.Control) component).Handle : IntPtr.Zero;
 		}
 
 		public Component Component

@@ -205,8 +205,8 @@ namespace Chant.SpeechKit
 						if (arg != null) {
 							nCommandTableReturn = arg.ResourceID;
 							// A control is tied to the command only when both control and form are
-							// given.
-							if (aControl != null && aForm != null) { 
+							// components; mouse clicks pass boxed coordinates instead.
+							if (aControl is Component && aForm is Component) { 
 							NChantControl nChantControl = new NChantControl ((Component) aControl, (Component) aForm);
 							arg.ChantControl = nChantControl;
 						}
@@ -218,10 +218,11 @@ namespace Chant.SpeechKit
 										arg.VocabID = nOption;
 										ChantSpeechResource vocabType = 0;
 										try {
-											// This always calls the 32-bit interface, even on a
-											// 64-bit process where mcChantSR is null; the failure
-											// is caught and the vocab type stays 0.
-											vocabType = (ChantSpeechResource) ((NSpeechKitLib.INChantSR) mcChantSR).GetVocabType (nOption);
+											if (IsX64 ()) {
+												vocabType = (ChantSpeechResource) ((NSpeechKitX64Lib.INChantSR) mcChantSRX64).GetVocabType (nOption);
+											} else {
+												vocabType = (ChantSpeechResource) ((NSpeechKitLib.INChantSR) mcChantSR).GetVocabType (nOption);
+											}
 										} catch (Exception exp) {
 											SetLastError (exp);
 										}
@@ -1113,10 +1114,11 @@ namespace Chant.SpeechKit
 				case ChantSpeechResource.Menu:
 				case ChantSpeechResource.CSRWindow:
 					if (nCommandTable != null) {
-						// E_INVALIDARG is preset, so it stays the last error unless a child
-						// removal fails; the menu or window entry itself is not removed here, only
-						// its child commands.
-						SetLastException (0x80070057);
+						// An ID that owns no commands is E_INVALIDARG; the menu or window entry
+						// itself is not removed here, only its child commands.
+						if (nCommandTable.GetResourceIDsByOwner (nResourceID).Count == 0) {
+							SetLastException (0x80070057);
+						}
 						// Children are removed only when the table holds at least one owner entry.
 						if (nCommandTable.GetOwnerResourceIDs () > 0) {
 							ArrayList aChildCmdIDs = nCommandTable.GetResourceIDsByOwner (nResourceID);
@@ -1323,7 +1325,7 @@ namespace Chant.SpeechKit
 				SetLastException (0x80004002);
 				return;
 			}
-			// A null or empty recording name sets E_NOINTERFACE rather than an argument error.
+			// A null or empty recording name is an argument error.
 			if (sRecording != null && sRecording.Length > 0) {
 				try {
 					int i = sRecording.IndexOf (".");
@@ -1353,7 +1355,7 @@ namespace Chant.SpeechKit
 					SetLastError(exp);
 				}
 			} else {
-				SetLastException (0x80004002);
+				SetLastException (0x80070057);
 			}
 		}
 	
@@ -1693,8 +1695,8 @@ namespace Chant.SpeechKit
 					SetArgumentException ();
 					return;
 			}
-			// When the message has no "HRESULT:" text, the message is replaced but chantResult and
-			// chantResultString keep their earlier values.
+			// When the message has no "HRESULT:" text, as under Mono, the code is the exception's
+			// HResult.
 			chantResultMessage = exp.Message;
 			// The HRESULT is taken as the 10 characters after "HRESULT: " (9 chars including the
 			// space), e.g. "0x80004002", and parsed as hex; Convert.ToInt32 with base 16 accepts
@@ -1703,6 +1705,9 @@ namespace Chant.SpeechKit
 			if (nIndex > -1) {
 				chantResultString = chantResultMessage.Substring (nIndex + 9, 10);
 				chantResult = Convert.ToInt32 (chantResultString, 16);
+			} else {
+				chantResult = exp.HResult;
+				chantResultString = String.Format ("0x{0:X8}", exp.HResult);
 			}
 		}
 

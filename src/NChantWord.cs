@@ -326,9 +326,8 @@ namespace Chant.SpeechKit
         /// </summary>
         public int GetResourceCount(ChantSpeechResource eChantSpeechResource)
         {
-            // The count is scoped by word ID only; the event ID and the alternate IDs are not
-            // passed, so the same count is returned for every alternate of a word.
-            return m_oNChantSR.GetResourceCount(eChantSpeechResource, m_nWordID, 0);
+            // The count is scoped by event and word, as the other views pass their event first.
+            return m_oNChantSR.GetResourceCount(eChantSpeechResource, m_nEventID, m_nWordID);
         }
 
         /// <summary>

@@ -932,8 +932,7 @@ namespace Chant.SpeechKit
             this.chantResultMessage = exp.Message;
             // Takes the 10 characters after "HRESULT:" plus one space, e.g. "... (Exception from
             // HRESULT: 0x80004002)" yields "0x80004002" and -2147467262. If the message has no
-            // HRESULT text, the code and code string keep the values of the previous call; only
-            // the message changes.
+            // HRESULT text, as under Mono, the code is the exception's HResult.
             nFound = this.chantResultMessage.IndexOf("HRESULT:");
             if (nFound > -1)
             {
@@ -941,6 +940,11 @@ namespace Chant.SpeechKit
                 // marker.
                 this.chantResultString = this.chantResultMessage.Substring(nFound+9, 10);
                 this.chantResult = (int)Convert.ToUInt32(this.chantResultString, 16);
+            }
+            else
+            {
+                this.chantResult = exp.HResult;
+                this.chantResultString = String.Format("0x{0:X8}", exp.HResult);
             }
         }
 

@@ -308,9 +308,7 @@ namespace Chant.SpeechKit
         {
             get
             {
-                // Reads CHRY_TIME_STAMP_BEGIN, the same property as TimeStampBegin, so both return
-                // the same value.
-                UInt64 nVal = this.m_nChantSR.GetResourceLargeNumberProperty(ChantResourceNumberProperty.CHRY_TIME_STAMP_BEGIN, this.m_nEventID, 0, 0);
+                UInt64 nVal = this.m_nChantSR.GetResourceLargeNumberProperty(ChantResourceNumberProperty.CHRY_TIME_STAMP_END, this.m_nEventID, 0, 0);
                 DateTime dVal = DateTime.FromFileTimeUtc((long)nVal);
                 return dVal;
             }

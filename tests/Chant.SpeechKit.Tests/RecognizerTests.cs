@@ -23,6 +23,7 @@ namespace Chant.SpeechKit.Tests
                 Assert.Equal(0, owned.GetLastError());
                 owned.Dispose();
                 Assert.Null(owned.GetChantSR());
+                Assert.Equal(unchecked((int)0x80004002), owned.GetLastError());
             }
             Abandon();
             // A recognizer that is never disposed is released by its finaliser.
@@ -185,6 +186,7 @@ namespace Chant.SpeechKit.Tests
                 NChantSREvent heard = sr.GetChantSREvent(0);
                 Assert.Equal("open the file", heard.Phrase);
                 Assert.Equal(vocab, heard.ResourceID);
+                Assert.True(heard.TimeStampEnd > heard.TimeStampBegin);
                 Assert.Equal(1, heard.GetResourceCount(ChantSpeechResource.ChantSR_Alternate));
                 NChantAlternate alternate = heard.GetChantAlternate(0);
                 Assert.Equal("open the file", alternate.Phrase);

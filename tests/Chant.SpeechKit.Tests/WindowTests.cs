@@ -1,0 +1,52 @@
+using System.Windows.Forms;
+using Chant.Shared;
+using Chant.SpeechKit;
+using Xunit;
+
+namespace Chant.SpeechKit.Tests
+{
+    public class WindowTests
+    {
+        // Job 8
+        [Fact]
+        public void SpokenCaptionsAndMenuItemsClickThemUntilRemoved()
+        {
+            int accepted = 0, opened = 0;
+            Button accept = new Button { Text = "Accept" };
+            accept.Click += (s, e) => accepted++;
+            MenuItem open = new MenuItem("Open");
+            open.Click += (s, e) => opened++;
+            MainMenu menuBar = new MainMenu(new[] { new MenuItem("File", new[] { open }) });
+            using (Form form = Ui.ShownForm(accept))
+            {
+                form.Menu = menuBar;
+                NChantSR sr = new NChantSR(form);
+                int window = sr.DefineResource(ChantSpeechResource.CSRWindow, "main window", ChantResourceFunction.ChantResourceFunction_ButtonPush, form, form, 0, 0);
+                int menu = sr.DefineResource(ChantSpeechResource.Menu, "file menu", ChantResourceFunction.None, menuBar, form, 0, 0);
+                sr.EnableResource(ChantSpeechResource.CSRWindow, window);
+                sr.EnableResource(ChantSpeechResource.Menu, menu);
+                Assert.Equal(0, sr.GetLastError());
+
+                Ui.Say(sr, "accept");
+                Assert.True(Ui.WaitFor(() => accepted == 1));
+                Ui.Say(sr, "Open");
+                Assert.True(Ui.WaitFor(() => opened == 1));
+
+                sr.DisableResource(ChantSpeechResource.CSRWindow, window);
+                Ui.Say(sr, "Accept");
+                Assert.False(Ui.WaitFor(() => accepted > 1, 300));
+                sr.EnableResource(ChantSpeechResource.CSRWindow, window);
+
+                sr.RemoveResource(ChantSpeechResource.CSRWindow, window, "");
+                Assert.Equal(0, sr.GetLastError());
+                sr.RemoveResource(ChantSpeechResource.Menu, menu, "");
+                Assert.Equal(0, sr.GetLastError());
+                Ui.Say(sr, "Accept");
+                Ui.Say(sr, "Open");
+                Assert.False(Ui.WaitFor(() => accepted > 1 || opened > 1, 300));
+                sr.RemoveResource(ChantSpeechResource.CSRWindow, 999, "");
+                Assert.Equal(unchecked((int)0x80070057), sr.GetLastError());
+            }
+        }
+    }
+}
