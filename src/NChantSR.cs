@@ -859,20 +859,25 @@ namespace Chant.SpeechKit
 				SetLastException (0x80004002);
 				return bReturn;
 			}
-			// Control-related resources are answered from the command table only; with no table
-			// they report false without asking the engine.
+			// Control-related resources are answered from the command table, a window or menu from
+			// the vocabulary that EnableResource switches; with no table they report false.
 			switch (eChantSpeechResource) {
 				case ChantSpeechResource.Command:
 				case ChantSpeechResource.EditControl:
 				case ChantSpeechResource.ListBox:
-				case ChantSpeechResource.Menu:
 				case ChantSpeechResource.ComboBox:
-				case ChantSpeechResource.CSRWindow:
 					if (nCommandTable != null) {
 						return nCommandTable.IsEnabled (nResourceID);
 					} else {
 						return false;
 					}
+				case ChantSpeechResource.Menu:
+				case ChantSpeechResource.CSRWindow:
+					NCTArg arg = (nCommandTable != null) ? nCommandTable.GetCommandByResourceID (nResourceID) : null;
+					if (arg != null && arg.VocabID > 0) {
+						return IsResourceEnabled (arg.VocabType, arg.VocabID);
+					}
+					return false;
 			}
 			try {
 				if (IsX64 ()) {
@@ -1256,7 +1261,7 @@ namespace Chant.SpeechKit
 		/// </summary>
 		public void ShowDialog (ChantDialog eChantDialog)
 		{
-			IntPtr hwnd = GetFormHandle (mcOwner);
+			IntPtr hwnd = GetControlHandle (mcOwner);
 			ShowDialog (eChantDialog, hwnd, "", "");
 		}
 	

@@ -854,8 +854,7 @@ namespace Chant.SpeechKit
 					{
 						NChantControl nControl = new NChantControl(controls[i], aForm);
 
-						string sDescriptor = ((ButtonBase)controls[i]).Text;
-						WithoutEscapeCharacters(sDescriptor);
+						string sDescriptor = WithoutEscapeCharacters(((ButtonBase)controls[i]).Text);
 
 						// A button whose caption repeats an existing descriptor is skipped. Its
 						// statement is then not added either.
@@ -950,15 +949,13 @@ namespace Chant.SpeechKit
 			/// Invokes the command given a resource ID, setting the command context too
 			public uint InvokeCommand(int nResourceID)
 			{
-				// Each step fires the entry's descriptor as if spoken, then moves on to its
-				// NextResourceID. The chain stops at an ID that resolves to no entry, such as 0 or
-				// a removed slot.
+				// Fires the entry's descriptor as if spoken; FireCommandTableEvent follows its
+				// NextResourceID. An ID that resolves to no entry, such as 0 or a removed slot, does nothing.
 				NCTArg nArg = GetCommandByResourceID(nResourceID);
 				if (nArg != null)
 				{
 					// Fire this command back into the command table context
 					FireCommandTableEvent(nArg.Descriptor, nArg.ResourceID);		// Invoke the command by it's descriptor and resource ID
-					InvokeCommand(nArg.NextResourceID);
 				}
 				return 0;
 			}
@@ -1042,15 +1039,14 @@ namespace Chant.SpeechKit
 					if( eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_PushMenuButton
 						|| eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_Unspecified)
 					{
-						NCTArg nArg = AddCommand( ChantSpeechResource.ChantSR_Control, item.Text, ChantResourceFunction.ChantResourceFunction_PushMenuButton, 0);
+						string sDescriptor = WithoutEscapeCharacters(item.Text);
+						NCTArg nArg = AddCommand( ChantSpeechResource.ChantSR_Control, sDescriptor, ChantResourceFunction.ChantResourceFunction_PushMenuButton, 0);
 						if (nArg != null) {
 							nArg.ChantControl = nControl;
 							alChildren.Add(nArg.ResourceID);
 
 							// And for all children on the menubar
 							if (m_nChantSR != null) {
-								string sDescriptor = item.Text;
-								WithoutEscapeCharacters(sDescriptor);
 								m_nChantSR.AddResource(	ChantSpeechResource.ChantSR_Statement, nVocabID, sDescriptor);
 							}
 						}
@@ -1093,15 +1089,14 @@ namespace Chant.SpeechKit
 						if( eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_PushMenuButton
 							|| eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_Unspecified)
 						{
-							NCTArg nArg = AddCommand( ChantSpeechResource.ChantSR_Control, item.Text, ChantResourceFunction.ChantResourceFunction_PushMenuButton, 0);
+							string sDescriptor = WithoutEscapeCharacters(item.Text);
+							NCTArg nArg = AddCommand( ChantSpeechResource.ChantSR_Control, sDescriptor, ChantResourceFunction.ChantResourceFunction_PushMenuButton, 0);
 							if (nArg != null) {
 								nArg.ChantControl = ncMenu;
 								alChildren.Add(nArg.ResourceID);
 
 								// And for all children on the menubar
 								if (m_nChantSR != null) {
-									string sDescriptor = item.Text;
-									WithoutEscapeCharacters(sDescriptor);
 									m_nChantSR.AddResource(	ChantSpeechResource.ChantSR_Statement, nVocabID, sDescriptor);
 								}
 							}
@@ -1114,13 +1109,12 @@ namespace Chant.SpeechKit
 						if(eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_ClearPushUp
 							|| eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_Unspecified)
 						{
-							NCTArg nArg = AddCommand( ChantSpeechResource.ChantSR_Control, item.Text, ChantResourceFunction.ChantResourceFunction_ClearPushUp, 0);
+							string sDescriptor = WithoutEscapeCharacters(item.Text);
+							NCTArg nArg = AddCommand( ChantSpeechResource.ChantSR_Control, sDescriptor, ChantResourceFunction.ChantResourceFunction_ClearPushUp, 0);
 							if (nArg != null) {
 								nArg.ChantControl = nControl;
 								alChildren.Add(nArg.ResourceID);
 								if (m_nChantSR != null) {
-									string sDescriptor = item.Text;
-									WithoutEscapeCharacters(sDescriptor);
 									m_nChantSR.AddResource(	ChantSpeechResource.ChantSR_Statement, nVocabID, sDescriptor);
 								}
 							}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Chant.Shared;
 using Chant.SpeechKit;
@@ -21,7 +22,9 @@ namespace Chant.SpeechKit.Tests
                 int copy = sr.DefineResource(ChantSpeechResource.Command, "copy that", ChantResourceFunction.VirtualKeyCtrl, null, null, 67, 0);
                 int down = sr.DefineResource(ChantSpeechResource.Command, "scroll down", ChantResourceFunction.ScrollDown, list, form, 1, 0);
                 int focus = sr.DefineResource(ChantSpeechResource.Command, "name field", ChantResourceFunction.FocusControl, name, form, 0, 0);
-                foreach (int command in new[] { enter, copy, down, focus })
+                int tab = sr.DefineResource(ChantSpeechResource.Command, "tab key", ChantResourceFunction.VirtualKey, null, null, 9, 0);
+                int signOff = sr.DefineResource(ChantSpeechResource.Command, "sign off", ChantResourceFunction.VirtualKeyCtrl, null, null, 83, tab);
+                foreach (int command in new[] { enter, copy, down, focus, tab, signOff })
                     sr.EnableResource(ChantSpeechResource.Command, command);
                 Assert.True(sr.IsResourceEnabled(ChantSpeechResource.Command, down));
                 StandInLog.Clear();
@@ -37,14 +40,17 @@ namespace Chant.SpeechKit.Tests
                 Assert.True(Ui.WaitFor(() => name.Focused));
 
                 StandInLog.Clear();
-                sr.InvokeResource(ChantSpeechResource.Command, enter);
-                Assert.Equal(new[] { "NChantSR.PostVirtualKeyEvent(13, 0)" }, StandInLog.Calls);
+                Ui.Say(sr, "sign off");
+                sr.InvokeResource(ChantSpeechResource.Command, signOff);
+                string[] signedOff = { "NChantSR.PostVirtualKeyEvent(83, 17)", "NChantSR.PostVirtualKeyEvent(9, 0)" };
+                Assert.Equal(signedOff.Concat(signedOff), StandInLog.Calls);
                 sr.DisableResource(ChantSpeechResource.Command, enter);
                 Assert.False(sr.IsResourceEnabled(ChantSpeechResource.Command, enter));
                 sr.RemoveResource(ChantSpeechResource.Command, copy, "");
+                StandInLog.Clear();
                 Ui.Say(sr, "press enter");
                 Ui.Say(sr, "copy that");
-                Assert.Single(StandInLog.Calls);
+                Assert.Empty(StandInLog.Calls);
                 Assert.Equal(0, sr.GetLastError());
             }
         }

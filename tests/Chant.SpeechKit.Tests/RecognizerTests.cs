@@ -257,6 +257,10 @@ namespace Chant.SpeechKit.Tests
                 Assert.True(Ui.Logged("NChantSR.AnswerCall(7)"));
                 Assert.True(Ui.Logged("NChantSR.DisconnectCall(7)"));
                 Assert.True(Ui.Logged("NChantSR.ShowDialog(1, " + handle + ", , )"));
+                Panel panel = new Panel();
+                form.Controls.Add(panel);
+                new NChantSR(panel).ShowDialog(ChantDialog.CDAbout);
+                Assert.True(Ui.Logged("NChantSR.ShowDialog(1, " + panel.Handle.ToInt32() + ", , )"));
             }
         }
     }

@@ -11,13 +11,17 @@ namespace Chant.SpeechKit.Tests
         [Fact]
         public void SpokenCaptionsAndMenuItemsClickThemUntilRemoved()
         {
-            int accepted = 0, opened = 0;
+            int accepted = 0, opened = 0, printed = 0, saved = 0;
             Button accept = new Button { Text = "Accept" };
             accept.Click += (s, e) => accepted++;
+            Button print = new Button { Text = "&Print" };
+            print.Click += (s, e) => printed++;
             MenuItem open = new MenuItem("Open");
             open.Click += (s, e) => opened++;
-            MainMenu menuBar = new MainMenu(new[] { new MenuItem("File", new[] { open }) });
-            using (Form form = Ui.ShownForm(accept))
+            MenuItem save = new MenuItem("&Save");
+            save.Click += (s, e) => saved++;
+            MainMenu menuBar = new MainMenu(new[] { new MenuItem("File", new[] { open, save }) });
+            using (Form form = Ui.ShownForm(accept, print))
             {
                 form.Menu = menuBar;
                 NChantSR sr = new NChantSR(form);
@@ -26,13 +30,21 @@ namespace Chant.SpeechKit.Tests
                 sr.EnableResource(ChantSpeechResource.CSRWindow, window);
                 sr.EnableResource(ChantSpeechResource.Menu, menu);
                 Assert.Equal(0, sr.GetLastError());
+                Assert.True(sr.IsResourceEnabled(ChantSpeechResource.CSRWindow, window));
+                Assert.True(sr.IsResourceEnabled(ChantSpeechResource.Menu, menu));
 
                 Ui.Say(sr, "accept");
                 Assert.True(Ui.WaitFor(() => accepted == 1));
                 Ui.Say(sr, "Open");
                 Assert.True(Ui.WaitFor(() => opened == 1));
+                Ui.Say(sr, "Print");
+                Ui.Say(sr, "Save");
+                Assert.True(Ui.WaitFor(() => printed == 1 && saved == 1));
 
                 sr.DisableResource(ChantSpeechResource.CSRWindow, window);
+                sr.DisableResource(ChantSpeechResource.Menu, menu);
+                Assert.False(sr.IsResourceEnabled(ChantSpeechResource.CSRWindow, window));
+                Assert.False(sr.IsResourceEnabled(ChantSpeechResource.Menu, menu));
                 Ui.Say(sr, "Accept");
                 Assert.False(Ui.WaitFor(() => accepted > 1, 300));
                 sr.EnableResource(ChantSpeechResource.CSRWindow, window);
