@@ -19,6 +19,8 @@ namespace EngineStandIn
         private int playbackBytes;
         private int playbackProcessed;
         private string recordingFile;
+        private ChantAudioFormat recordingFormat;
+        private static readonly int[] pcmRates = { 8000, 11025, 12000, 16000, 22050, 24000, 32000, 44100, 48000 };
 
         public StandInAudio() : base("NChantAudio", ChantSpeechResource.ChantAudioEvent)
         {
@@ -106,9 +108,11 @@ namespace EngineStandIn
                 .Set((int)eFormat, ChantResourceNumberProperty.EventChantAudioFormat));
         }
 
-        /// <summary>Skips up to n bytes of what is left and returns how many it skipped.</summary>
+        /// <summary>Skips up to n bytes of what is left and returns how many it skipped; with no playback under way, none.</summary>
         public uint SkipPlayback(int nSkipType, int nVal)
         {
+            if (playbackFile == null)
+                return 0;
             int nSkipped = Math.Max(0, Math.Min(nVal, playbackBytes - playbackProcessed));
             playbackProcessed += nSkipped;
             return (uint)nSkipped;
@@ -145,17 +149,24 @@ namespace EngineStandIn
             if (string.IsNullOrEmpty(sRecordingResult))
                 throw Error(0x80070057);
             recordingFile = sRecordingResult;
+            recordingFormat = eFormat;
             Queue(ChantCallback.CCSAudioStart, new Record().Set(recordingFile, ChantResourceStringProperty.EventFile));
         }
 
         /// <summary>
-        /// Writes what was heard, silence, as a WAV file with no samples (16-bit mono PCM at
-        /// 11,025 Hz) and queues CCSAudioStop.
+        /// Writes what was heard, silence, as a WAV file with no samples in the PCM format that
+        /// StartRecording was given (16-bit mono at 11,025 Hz for any other format) and queues CCSAudioStop.
         /// </summary>
         public void StopRecording()
         {
             if (recordingFile == null)
                 return;
+            int nPcm = recordingFormat - ChantAudioFormat.CAF8kHz8BitMono;
+            if (nPcm < 0 || recordingFormat > ChantAudioFormat.CAF48kHz16BitStereo)
+                nPcm = ChantAudioFormat.CAF11kHz16BitMono - ChantAudioFormat.CAF8kHz8BitMono;
+            short nChannels = (short)(1 + nPcm % 2);
+            short nBits = (short)(nPcm % 4 < 2 ? 8 : 16);
+            int nRate = pcmRates[nPcm / 4];
             using (BinaryWriter wav = new BinaryWriter(File.Create(recordingFile)))
             {
                 wav.Write("RIFF".ToCharArray());
@@ -163,11 +174,11 @@ namespace EngineStandIn
                 wav.Write("WAVEfmt ".ToCharArray());
                 wav.Write(16);
                 wav.Write((short)1);
-                wav.Write((short)1);
-                wav.Write(11025);
-                wav.Write(11025 * 2);
-                wav.Write((short)2);
-                wav.Write((short)16);
+                wav.Write(nChannels);
+                wav.Write(nRate);
+                wav.Write(nRate * nChannels * nBits / 8);
+                wav.Write((short)(nChannels * nBits / 8));
+                wav.Write(nBits);
                 wav.Write("data".ToCharArray());
                 wav.Write(0);
             }

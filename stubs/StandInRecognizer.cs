@@ -330,7 +330,7 @@ namespace EngineStandIn
         }
 
         /// <summary>
-        /// Keeps the recording state. Recording from a file queues CCSAudioFileBegin and
+        /// Keeps the recording state and ends a pause. Recording from a file queues CCSAudioFileBegin and
         /// CCSAudioFileEnd with the file's name and size.
         /// </summary>
         public void StartRecording(object oRecording, int nRecordingSize, ChantRecordingObject eRecordingObject, ChantAudioFormat eFormat, object oRecordingResult, ChantRecordingResult eRecordingResult, ChantAudioFormat eFormatRecordingResult, ChantRecordingStyle eStyle)
@@ -345,11 +345,14 @@ namespace EngineStandIn
                 Queue(ChantCallback.CCSAudioFileEnd, new Record().Set(sFile, ChantResourceStringProperty.CHRP_FILE).Set(nBytes, ChantResourceNumberProperty.CHRN_BYTES));
             }
             Recording = eRecordingObject;
+            paused = false;
         }
 
+        /// <summary>Ends the recording and any pause.</summary>
         public void StopRecording()
         {
             Recording = 0;
+            paused = false;
         }
 
         public object GetChantSR()
