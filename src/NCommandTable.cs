@@ -411,13 +411,8 @@ namespace Chant.SpeechKit
 				{
 					// Do the checkbox probing here
 					CheckBox chkBox = (CheckBox)nControl.Component;
-					// Only three-state boxes are changed. They flip between Checked and Unchecked,
-					// and Indeterminate becomes Checked.
-					if (chkBox.ThreeState)
-					{
-						// Opposite as in the LRESULT handler
-						chkBox.CheckState = (chkBox.CheckState == System.Windows.Forms.CheckState.Checked) ? CheckState.Unchecked : CheckState.Checked;
-					}
+					// Opposite as in the LRESULT handler
+					chkBox.CheckState = (chkBox.CheckState == System.Windows.Forms.CheckState.Checked) ? CheckState.Unchecked : CheckState.Checked;
 					return;
 				}
 
@@ -1080,11 +1075,6 @@ namespace Chant.SpeechKit
 
 					if (item.IsParent) // Menu is a popup with child items
 					{
-						// A popup entry is bound to the menu that contains it, not to the popup
-						// item itself. Clicking its entry therefore acts on the parent when that
-						// parent is a MenuItem.
-						NChantControl ncMenu = new NChantControl(aMenu, aForm);
-
 						// Support ChantResourceFunction.PushMenuButton
 						if( eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_PushMenuButton
 							|| eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_Unspecified)
@@ -1092,7 +1082,7 @@ namespace Chant.SpeechKit
 							string sDescriptor = WithoutEscapeCharacters(item.Text);
 							NCTArg nArg = AddCommand( ChantSpeechResource.ChantSR_Control, sDescriptor, ChantResourceFunction.ChantResourceFunction_PushMenuButton, 0);
 							if (nArg != null) {
-								nArg.ChantControl = ncMenu;
+								nArg.ChantControl = nControl;
 								alChildren.Add(nArg.ResourceID);
 
 								// And for all children on the menubar

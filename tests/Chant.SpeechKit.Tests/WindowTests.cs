@@ -11,7 +11,7 @@ namespace Chant.SpeechKit.Tests
         [Fact]
         public void SpokenCaptionsAndMenuItemsClickThemUntilRemoved()
         {
-            int accepted = 0, opened = 0, printed = 0, saved = 0;
+            int accepted = 0, opened = 0, printed = 0, saved = 0, filed = 0, recent = 0;
             Button accept = new Button { Text = "Accept" };
             accept.Click += (s, e) => accepted++;
             Button print = new Button { Text = "&Print" };
@@ -20,8 +20,13 @@ namespace Chant.SpeechKit.Tests
             open.Click += (s, e) => opened++;
             MenuItem save = new MenuItem("&Save");
             save.Click += (s, e) => saved++;
-            MainMenu menuBar = new MainMenu(new[] { new MenuItem("File", new[] { open, save }) });
-            using (Form form = Ui.ShownForm(accept, print))
+            CheckBox bold = new CheckBox { Text = "Bold" };
+            MenuItem recentItem = new MenuItem("Recent", new[] { new MenuItem("Alpha") });
+            recentItem.Click += (s, e) => recent++;
+            MenuItem file = new MenuItem("File", new[] { open, save, recentItem });
+            file.Click += (s, e) => filed++;
+            MainMenu menuBar = new MainMenu(new[] { file });
+            using (Form form = Ui.ShownForm(accept, print, bold))
             {
                 form.Menu = menuBar;
                 NChantSR sr = new NChantSR(form);
@@ -40,6 +45,11 @@ namespace Chant.SpeechKit.Tests
                 Ui.Say(sr, "Print");
                 Ui.Say(sr, "Save");
                 Assert.True(Ui.WaitFor(() => printed == 1 && saved == 1));
+                Ui.Say(sr, "Bold");
+                Assert.True(Ui.WaitFor(() => bold.Checked));
+                Ui.Say(sr, "Recent");
+                Assert.True(Ui.WaitFor(() => recent == 1));
+                Assert.Equal(0, filed);
 
                 sr.DisableResource(ChantSpeechResource.CSRWindow, window);
                 sr.DisableResource(ChantSpeechResource.Menu, menu);
