@@ -38,6 +38,7 @@ namespace Chant.SpeechKit
 		private bool disposed = false;
 
 		private Queue<HasEventArgs> qEventArgs = new Queue<HasEventArgs> ();
+		private Queue<HasEventArgs> qFocusEventArgs = new Queue<HasEventArgs> ();
 
 		
 		public static bool IsX64 ()
@@ -1498,7 +1499,7 @@ namespace Chant.SpeechKit
 			// The vocab ID is boxed into parm2 and unboxed as int by the worker, so the two must
 			// stay the same type.
 			HasEventArgs e = new HasEventArgs (sCommand, (object) nVocabID);
-			qEventArgs.Enqueue (e);
+			lock (qEventArgs) qEventArgs.Enqueue (e);
 			
 			// A new thread per event keeps the caller from blocking while the worker waits on the
 			// mutex or on Control.Invoke to the owner's thread.
@@ -1515,21 +1516,19 @@ namespace Chant.SpeechKit
 		public void FireEventClientCommandTableEvent ()
 		{
 			hasEventMutex.WaitOne ();
-			// The queue is shared with FireEventClientFocusControlEvent, so either pump may take
-			// an entry queued by the other; both store a string command and a boxed int vocab ID,
-			// which keeps the casts below valid.
-			HasEventArgs e = qEventArgs.Dequeue ();
-			string sCommand = (string) e.parm1;
-			int nVocabID = (int) e.parm2;
-			// With no owner the table raises the event itself on this worker thread.
-			if (mcOwner == null) {
-				nCommandTable.FireCommandTableEvent (sCommand, nVocabID);
-			} else {
-				// if ClientCommandTableEvent handler has not been bound, bail
-				if (ClientCommandTableEvent != null) {
-					object[] args = new object[] { sCommand, nVocabID };
-					// if the mcOwner is a control, use the invoke method for X-thread call
-					try {
+			try {
+				HasEventArgs e;
+				lock (qEventArgs) e = qEventArgs.Dequeue ();
+				string sCommand = (string) e.parm1;
+				int nVocabID = (int) e.parm2;
+				// With no owner the table raises the event itself on this worker thread.
+				if (mcOwner == null) {
+					nCommandTable.FireCommandTableEvent (sCommand, nVocabID);
+				} else {
+					// if ClientCommandTableEvent handler has not been bound, bail
+					if (ClientCommandTableEvent != null) {
+						object[] args = new object[] { sCommand, nVocabID };
+						// if the mcOwner is a control, use the invoke method for X-thread call
 						if (mcOwner is System.Windows.Forms.Control) {
 							System.Windows.Forms.Control ctl = (System.Windows.Forms.Control) mcOwner;
 							// Control.Invoke blocks this worker until the owner's UI thread runs
@@ -1538,17 +1537,15 @@ namespace Chant.SpeechKit
 							ctl.Invoke (ClientCommandTableEvent, args);
 						} else {
 							// otherwise, assume same thread as mcOwner
-							ClientCommandTableEvent.Method.Invoke (mcOwner, args);
+							ClientCommandTableEvent.DynamicInvoke (args);
 						}
 						ClearLastError ();
-					} catch (Exception exp) {
-						// error credentials must be set on this thread, not a Control::Invoke invocation
-						SetLastError (exp);
 					}
 				}
+			} catch (Exception exp) {
+				// error credentials must be set on this thread, not a Control::Invoke invocation
+				SetLastError (exp);
 			}
-			// This release is skipped if anything above throws outside the try, such as an empty
-			// queue or a null table, and the mutex then stays held.
 			hasEventMutex.ReleaseMutex ();
 		}
 	/// <summary>
@@ -1558,7 +1555,7 @@ namespace Chant.SpeechKit
 	public void FireClientFocusControlEvent (string sCommand, int nVocabID)
 		{
 			HasEventArgs e = new HasEventArgs (sCommand, (object) nVocabID);
-			qEventArgs.Enqueue (e);
+			lock (qFocusEventArgs) qFocusEventArgs.Enqueue (e);
 			
 			System.Threading.ThreadStart ts = new System.Threading.ThreadStart (FireEventClientFocusControlEvent);
 			System.Threading.Thread t = new System.Threading.Thread (ts);
@@ -1567,35 +1564,36 @@ namespace Chant.SpeechKit
 		}
 		/// <summary>
 		/// Mirror of FireEventClientCommandTableEvent for focus-control events, under the same
-		/// mutex and queue.
+		/// mutex with a queue of their own.
 		/// </summary>
 		public void FireEventClientFocusControlEvent ()
 		{
 			hasEventMutex.WaitOne ();
-			HasEventArgs e = qEventArgs.Dequeue ();
-			string sCommand = (string) e.parm1;
-			int nVocabID = (int) e.parm2;
-			if (mcOwner == null) {
-				nCommandTable.FireFocusControlEvent (sCommand, nVocabID);
-			} else {
-				// if ClientFocusControlEvent handler has not been bound, bail
-				if (ClientFocusControlEvent != null) {
-					object[] args = new object[] { sCommand, nVocabID };
-					// if the mcOwner is a control, use the invoke method for X-thread call
-					try {
+			try {
+				HasEventArgs e;
+				lock (qFocusEventArgs) e = qFocusEventArgs.Dequeue ();
+				string sCommand = (string) e.parm1;
+				int nVocabID = (int) e.parm2;
+				if (mcOwner == null) {
+					nCommandTable.FireFocusControlEvent (sCommand, nVocabID);
+				} else {
+					// if ClientFocusControlEvent handler has not been bound, bail
+					if (ClientFocusControlEvent != null) {
+						object[] args = new object[] { sCommand, nVocabID };
+						// if the mcOwner is a control, use the invoke method for X-thread call
 						if (mcOwner is System.Windows.Forms.Control) {
 							System.Windows.Forms.Control ctl = (System.Windows.Forms.Control) mcOwner;
 							ctl.Invoke (ClientFocusControlEvent, args);
 						} else {
 							// otherwise, assume same thread as mcOwner
-							ClientFocusControlEvent.Method.Invoke (mcOwner, args);
+							ClientFocusControlEvent.DynamicInvoke (args);
 						}
 						ClearLastError ();
-					} catch (Exception exp) {
-						// error credentials must be set on this thread, not a Control::Invoke invocation
-						SetLastError (exp);
 					}
 				}
+			} catch (Exception exp) {
+				// error credentials must be set on this thread, not a Control::Invoke invocation
+				SetLastError (exp);
 			}
 			hasEventMutex.ReleaseMutex ();
 		}
@@ -1616,27 +1614,27 @@ namespace Chant.SpeechKit
 		public void FireEventHasEvent ()
 		{
 			hasEventMutex.WaitOne ();
-			if (HasEvent != null) {
-				HasEventArgs e = new HasEventArgs (callbackParm1, callbackParm2);
-				if (mcOwner == null) {
-					HasEvent (this, e);
-				} else {
-					object[] args = new object[] { this, e };
-					// if the mcOwner is a control, use the invoke method for X-thread call
-					try {
+			try {
+				if (HasEvent != null) {
+					HasEventArgs e = new HasEventArgs (callbackParm1, callbackParm2);
+					if (mcOwner == null) {
+						HasEvent (this, e);
+					} else {
+						object[] args = new object[] { this, e };
+						// if the mcOwner is a control, use the invoke method for X-thread call
 						if (mcOwner is System.Windows.Forms.Control) {
 							System.Windows.Forms.Control ctl = (System.Windows.Forms.Control) mcOwner;
 							ctl.Invoke (HasEvent, args);
 						} else {
 							// otherwise, assume same thread as mcOwner
-							HasEvent.Method.Invoke (mcOwner, args);
+							HasEvent.DynamicInvoke (args);
 						}
 						ClearLastError ();
-					} catch (Exception exp) {
-						// error credentials must be set on this thread, not a Control::Invoke invocation
-						SetLastError (exp);
 					}
 				}
+			} catch (Exception exp) {
+				// error credentials must be set on this thread, not a Control::Invoke invocation
+				SetLastError (exp);
 			}
 			hasEventMutex.ReleaseMutex ();
 		}

@@ -500,39 +500,39 @@ namespace Chant.SpeechKit
 
         /// <summary>
         /// Called on the worker thread: with no owner the handlers run there, a Control owner runs
-        /// them on its UI thread through Invoke, and any other owner is the target of a reflective
-        /// call, as in NChantAudio.
+        /// them on its UI thread through Invoke, and with any other owner they run there too, as in
+        /// NChantAudio.
         /// </summary>
         public void FireEventHasEvent()
         {
             hasEventMutex.WaitOne();
 
-            if (HasEvent != null)
+            try
             {
-                HasEventArgs anEvent = new HasEventArgs(callbackParm1, callbackParm2);
-                if (this.mcOwner == null)
+                if (HasEvent != null)
                 {
-                    HasEvent(this, anEvent);
-                }
-                else
-                {
-                    Object[] args = new Object[] { this, anEvent };
-                    try
+                    HasEventArgs anEvent = new HasEventArgs(callbackParm1, callbackParm2);
+                    if (this.mcOwner == null)
                     {
+                        HasEvent(this, anEvent);
+                    }
+                    else
+                    {
+                        Object[] args = new Object[] { this, anEvent };
                         if (this.mcOwner is Control)
                         {
                             ((Control)this.mcOwner).Invoke(HasEvent, args);
                         }
                         else
                         {
-                            HasEvent.Method.Invoke(this.mcOwner, args);
+                            HasEvent.DynamicInvoke(args);
                         }
                     }
-                    catch (Exception exp)
-                    {
-                        SetLastError(exp);
-                    }
                 }
+            }
+            catch (Exception exp)
+            {
+                SetLastError(exp);
             }
 
             hasEventMutex.ReleaseMutex();

@@ -74,6 +74,9 @@ namespace Chant.SpeechKit
 			m_alResources = new ArrayList();
 			m_alEmptyArrayList = new ArrayList();
 			m_RTRVMOwnerResourceIDs = new Hashtable();
+
+			focusListener = new NChantFocusListener(this);
+			windowListener = new NChantWindowListener(this);
 		}
 
 		~NCommandTable()
@@ -263,7 +266,7 @@ namespace Chant.SpeechKit
 									// Each item is cast to string, so the list is expected to hold
 									// strings.
 									string wszAnswer = (string)lbItems[i];
-									WithoutEscapeCharacters(wszAnswer);
+									wszAnswer = WithoutEscapeCharacters(wszAnswer);
 									m_nChantSR.AddResource( ChantSpeechResource.ChantSR_Statement, nSubVocabID,wszAnswer);
 								}
 							} else {
@@ -275,7 +278,7 @@ namespace Chant.SpeechKit
 									for (int i = 0; i < nComboBoxCount; i++)
 									{
 										string wszAnswer = (string)cbItems[i];
-										WithoutEscapeCharacters(wszAnswer);
+										wszAnswer = WithoutEscapeCharacters(wszAnswer);
 										m_nChantSR.AddResource( ChantSpeechResource.ChantSR_Statement, nSubVocabID,wszAnswer);
 									}
 								}

@@ -846,29 +846,28 @@ namespace Chant.SpeechKit
         /// <summary>
         /// Called on the worker thread. With no owner the handlers run on that worker thread. A
         /// Control owner marshals them to its UI thread through Invoke, which waits until they
-        /// finish while the mutex is held. Any other owner is used as the target of a reflective
-        /// call to one handler method.
+        /// finish while the mutex is held. With any other owner they also run on the worker thread.
         /// </summary>
         public void FireEventHasEvent()
         {
             // Make sure multiple events are not raised at the same time
             hasEventMutex.WaitOne();
 
-            // With no subscribers nothing is raised and the callback parameters are not read.
-            if (HasEvent != null)
+            try
             {
-                HasEventArgs anEvent = new HasEventArgs(callbackParm1, callbackParm2);
-                if (this.mcOwner == null)
+                // With no subscribers nothing is raised and the callback parameters are not read.
+                if (HasEvent != null)
                 {
-                    HasEvent(this, anEvent);
-                }
-                else
-                {
-                    Object[] args = new Object[2];
-                    args[0] = this;
-                    args[1] = anEvent; ;
-                    try
+                    HasEventArgs anEvent = new HasEventArgs(callbackParm1, callbackParm2);
+                    if (this.mcOwner == null)
                     {
+                        HasEvent(this, anEvent);
+                    }
+                    else
+                    {
+                        Object[] args = new Object[2];
+                        args[0] = this;
+                        args[1] = anEvent; ;
                         if (this.mcOwner is Control)
                         {
                             Control mcControl = (Control)this.mcOwner;
@@ -878,17 +877,16 @@ namespace Chant.SpeechKit
                         }
                         else
                         {
-                            // Method.Invoke calls only the method of the last delegate in the
-                            // list, with the owner as the instance. The target must have a
-                            // compatible type, otherwise it throws and the exception is recorded.
-                            HasEvent.Method.Invoke(this.mcOwner, args);
+                            // Every handler in the list runs on this worker, each on its own
+                            // target; an exception is recorded as the last error.
+                            HasEvent.DynamicInvoke(args);
                         }
                     }
-                    catch (Exception exp)
-                    {
-                        SetLastError(exp);
-                    }
                 }
+            }
+            catch (Exception exp)
+            {
+                SetLastError(exp);
             }
 
             // Release the Mutex.

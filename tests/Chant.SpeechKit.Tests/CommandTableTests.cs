@@ -60,11 +60,11 @@ namespace Chant.SpeechKit.Tests
         public void ListComboAndEditBoxesTakeSpokenEntries()
         {
             ListBox list = new ListBox();
-            list.Items.AddRange(new object[] { "red", "green", "blue" });
+            list.Items.AddRange(new object[] { "red", "green...", "blue" });
             ComboBox combo = new ComboBox();
-            combo.Items.AddRange(new object[] { "apple", "pear" });
+            combo.Items.AddRange(new object[] { "apple", "pear." });
             TextBox notes = new TextBox();
-            using (Form form = Ui.ShownForm(list, combo, notes))
+            using (Form form = Ui.ShownForm(notes, list, combo))
             {
                 NChantSR sr = new NChantSR(form);
                 int colors = sr.DefineResource(ChantSpeechResource.ListBox, "colors", ChantResourceFunction.ChantResourceFunction_ListSelection, list, form, 1, 0);
@@ -74,7 +74,6 @@ namespace Chant.SpeechKit.Tests
                 sr.EnableResource(ChantSpeechResource.ListBox, colors);
                 sr.EnableResource(ChantSpeechResource.ComboBox, fruit);
                 sr.EnableResource(ChantSpeechResource.EditControl, edit);
-                sr.EnableResource(ChantSpeechResource.ChantSR_Dictation, dictation);
 
                 Ui.Say(sr, "colors");
                 Assert.True(Ui.WaitFor(() => list.Focused));
@@ -86,6 +85,7 @@ namespace Chant.SpeechKit.Tests
                 Ui.Say(sr, "pear");
                 Assert.True(Ui.WaitFor(() => combo.SelectedIndex == 1 && !combo.DroppedDown));
 
+                sr.EnableResource(ChantSpeechResource.ChantSR_Dictation, dictation);
                 Ui.Say(sr, "notes");
                 Assert.True(Ui.WaitFor(() => notes.Focused));
                 Ui.Say(sr, "dear sir");
@@ -105,6 +105,7 @@ namespace Chant.SpeechKit.Tests
             NCTArg click = table.AddCommand(ChantSpeechResource.Command, "click", ChantResourceFunction.MouseClickLeft, 0);
             click.x = 10;
             click.y = 20;
+            Assert.NotEqual(0, table.AddEditControl("notes", ChantResourceFunction.FocusControl, new TextBox(), null, 0, 0));
             StandInLog.Clear();
             table.FireCommandTableEvent("next page", 0);
             table.FireCommandTableEvent("click", 0);

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.IO;
 using System.Threading;
@@ -203,6 +205,41 @@ namespace Chant.SpeechKit.Tests
                 Assert.False(Ui.WaitFor(() => handled > 1, 500));
                 Assert.Equal(1, sr.GetResourceCount(ChantSpeechResource.ChantSR_Event, 0, 0));
             }
+        }
+
+        [Fact]
+        public void CommandAndTextEventsReachTheirOwnHandlersAndAThrowingHandlerStopsNone()
+        {
+            using (Form form = Ui.ShownForm())
+            {
+                NChantSR sr = new NChantSR(form);
+                int vocab = sr.DefineResource(ChantSpeechResource.ChantSR_Command, "commands");
+                sr.AddResource(ChantSpeechResource.ChantSR_Statement, vocab, "stop");
+                sr.EnableResource(ChantSpeechResource.ChantSR_Command, vocab);
+                sr.EnableResource(ChantSpeechResource.ChantSR_Dictation, sr.DefineResource(ChantSpeechResource.ChantSR_Dictation, ""));
+                List<string> commands = new List<string>(), texts = new List<string>();
+                sr.ClientCommandTableEvent += (command, vocabID) => commands.Add(command);
+                sr.ClientFocusControlEvent += (text, vocabID) => texts.Add(text);
+                for (int i = 0; i < 300; i++)
+                {
+                    Ui.Say(sr, "stop");
+                    Ui.Say(sr, "hello");
+                }
+                Assert.True(Ui.WaitFor(() => commands.Count + texts.Count == 600));
+                Assert.Equal(300, commands.Count(command => command == "stop"));
+                Assert.Equal(300, texts.Count(text => text == "hello"));
+            }
+
+            NChantSR unowned = new NChantSR();
+            int handled = 0;
+            unowned.HasEvent += (source, e) => { if (Interlocked.Increment(ref handled) == 1) throw new InvalidOperationException(); };
+            unowned.EnableResource(ChantSpeechResource.ChantSR_Dictation, unowned.DefineResource(ChantSpeechResource.ChantSR_Dictation, ""));
+            unowned.RegisterCallback(ChantCallback.CCSRHasText);
+            Ui.Say(unowned, "one");
+            Assert.True(Ui.WaitFor(() => handled == 1));
+            Ui.Say(unowned, "two");
+            Assert.True(Ui.WaitFor(() => handled == 2));
+            Assert.Equal(unchecked((int)0x80131509), unowned.GetLastError());
         }
 
         // Job 10
