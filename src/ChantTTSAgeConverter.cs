@@ -18,14 +18,14 @@ namespace Chant.SpeechKit
         public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
             // Display names only; order matters to anyone mapping them back to ChantTTSAge values.
-            string[] strAgeConverterInterfaceType = {
+            string[] arrsChantTTSAge = {
 
 									   "CTTSABaby","CTTSAToddler",
 									   "CTTSAChild","CTTSAAdolescent",
 									   "CTTSAAdult","CTTSAElderly",
 									   };
 
-            return new StandardValuesCollection(strAgeConverterInterfaceType);
+            return new StandardValuesCollection(arrsChantTTSAge);
         }
     }
 }

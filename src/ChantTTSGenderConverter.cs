@@ -18,13 +18,13 @@ namespace Chant.SpeechKit
         public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
             // Order matters to anyone mapping these names back to ChantTTSGender values.
-            string[] strAgeConverterInterfaceType = {
+            string[] arrsChantTTSGender = {
 
 									   "GENDER_NEUTRAL","GENDER_FEMALE",
 									   "GENDER_MALE"
 									   };
 
-            return new StandardValuesCollection(strAgeConverterInterfaceType);
+            return new StandardValuesCollection(arrsChantTTSGender);
         }
     }
 }

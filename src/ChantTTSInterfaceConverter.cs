@@ -27,16 +27,16 @@ namespace Chant.SpeechKit
             if (destinationType == typeof(System.String) && value is ChantTTSInterface)
             {
 
-                ChantTTSInterface pColor = (ChantTTSInterface)value;
-                string strConverterBaseType = "";
+                ChantTTSInterface eChantTTSInterface = (ChantTTSInterface)value;
+                string sChantTTSInterface = "";
                 // Same scheme as the feature converter: each set flag adds its name with ", ", and
                 // TrimEnd drops the trailing separator; 0 gives an empty string.
-                strConverterBaseType += ((int)pColor & (int)ChantTTSEngineInterfaces.CTTSIILexPronounce) == (int)ChantTTSEngineInterfaces.CTTSIILexPronounce ? "CTTSIILexPronounce, " : "";
-                strConverterBaseType += ((int)pColor & (int)ChantTTSEngineInterfaces.CTTSIITTSAttributes) == (int)ChantTTSEngineInterfaces.CTTSIITTSAttributes ? "CTTSIITTSAttributes, " : "";
-                strConverterBaseType += ((int)pColor & (int)ChantTTSEngineInterfaces.CTTSIITTSCentral) == (int)ChantTTSEngineInterfaces.CTTSIITTSCentral ? "CTTSIITTSCentral, " : "";
-                strConverterBaseType += ((int)pColor & (int)ChantTTSEngineInterfaces.CTTSIITTSDialogs) == (int)ChantTTSEngineInterfaces.CTTSIITTSDialogs ? "CTTSIITTSDialogs" : "";
-                strConverterBaseType = strConverterBaseType.TrimEnd(new char[] { ',', ' ' });
-                return strConverterBaseType;
+                sChantTTSInterface += ((int)eChantTTSInterface & (int)ChantTTSEngineInterfaces.CTTSIILexPronounce) == (int)ChantTTSEngineInterfaces.CTTSIILexPronounce ? "CTTSIILexPronounce, " : "";
+                sChantTTSInterface += ((int)eChantTTSInterface & (int)ChantTTSEngineInterfaces.CTTSIITTSAttributes) == (int)ChantTTSEngineInterfaces.CTTSIITTSAttributes ? "CTTSIITTSAttributes, " : "";
+                sChantTTSInterface += ((int)eChantTTSInterface & (int)ChantTTSEngineInterfaces.CTTSIITTSCentral) == (int)ChantTTSEngineInterfaces.CTTSIITTSCentral ? "CTTSIITTSCentral, " : "";
+                sChantTTSInterface += ((int)eChantTTSInterface & (int)ChantTTSEngineInterfaces.CTTSIITTSDialogs) == (int)ChantTTSEngineInterfaces.CTTSIITTSDialogs ? "CTTSIITTSDialogs" : "";
+                sChantTTSInterface = sChantTTSInterface.TrimEnd(new char[] { ',', ' ' });
+                return sChantTTSInterface;
             }
             return base.ConvertTo(context, culture, value, destinationType);
         }

@@ -7,7 +7,7 @@ namespace Chant.SpeechKit
     /// Settings holder for one command table entry; it does no validation, and the values are used
     /// only by whatever reads them from the command table.
     /// </summary>
-    public class NCTArg:Object
+    public class NCTArg
     {
         private int m_controlStyle;
         private NChantControl m_nChantControl;

@@ -295,7 +295,7 @@ namespace Chant.SpeechKit
 			/// Returns the resourceID of the control added
 			public int AddMenu(string sDescriptor, ChantResourceFunction eChantResourceFunction, Component aControl, Component aForm, int nResourceID)
 			{
-				ArrayList alImplosionArgs = new ArrayList();
+				ArrayList alChildren = new ArrayList();
 
 				// Create a command pool off the command table vocabulary -- it will store the hashcodes of all of the children contained in the menu we are parsing
 				int nSubVocabID = 0;
@@ -309,7 +309,7 @@ namespace Chant.SpeechKit
 				NChantControl nControl = new NChantControl(aControl, aForm);
 				// Children are parsed before the menu's own entry is added. As a result, the
 				// children's resource IDs are all lower than the menu's ID.
-				ParseMenu( (Menu)aControl, alImplosionArgs, nSubVocabID, sDescriptor, eChantResourceFunction, aForm, nResourceID);
+				ParseMenu( (Menu)aControl, alChildren, nSubVocabID, sDescriptor, eChantResourceFunction, aForm, nResourceID);
 
 				// 2) The menu arguments are in the Owner resource ID hashtable indexed by a resource ID that can be obtained from the
 				// list that is implosion-notified
@@ -322,7 +322,7 @@ namespace Chant.SpeechKit
 					// Lets GetResourceIDsByOwner list the menu's children by the menu's resource
 					// ID.
 					if (!m_RTRVMOwnerResourceIDs.ContainsKey(nArg.ResourceID))
-						m_RTRVMOwnerResourceIDs.Add(nArg.ResourceID,alImplosionArgs);
+						m_RTRVMOwnerResourceIDs.Add(nArg.ResourceID,alChildren);
 					return nArg.ResourceID;
 				}
 				return 0;
@@ -344,7 +344,7 @@ namespace Chant.SpeechKit
 
 				// Only entries with a spoken descriptor and a specific function have a statement
 				// in the command table vocabulary to remove.
-				if ( nArg.Descriptor.Length > 0 && (ChantResourceFunction)nArg.ChantResourceFunction != ChantResourceFunction.ChantResourceFunction_Unspecified) {
+				if ( nArg.Descriptor.Length > 0 && nArg.ChantResourceFunction != ChantResourceFunction.ChantResourceFunction_Unspecified) {
 					RemoveCommandFromVocab(nArg.Descriptor);
 
 					// Can't disable the command table vocabulary, so if we're using it, re-disable it after we remove the child
@@ -352,7 +352,7 @@ namespace Chant.SpeechKit
 				}
 
 				// The sub-vocabulary of a SeqMode entry is left enabled.
-				if (nArg.VocabID > 0 && (ChantResourceFunction)nArg.ChantResourceFunction != ChantResourceFunction.ChantResourceFunction_SeqMode) {
+				if (nArg.VocabID > 0 && nArg.ChantResourceFunction != ChantResourceFunction.ChantResourceFunction_SeqMode) {
 					m_nChantSR.DisableResource( nArg.VocabType, nArg.VocabID);
 				}
 
@@ -436,7 +436,7 @@ namespace Chant.SpeechKit
 				if (nArg == null)
 					return 0x80070057; // E_INVALIDARG
 
-				if ( nArg.Descriptor.Length > 0 && (ChantResourceFunction)nArg.ChantResourceFunction != ChantResourceFunction.ChantResourceFunction_Unspecified) {
+				if ( nArg.Descriptor.Length > 0 && nArg.ChantResourceFunction != ChantResourceFunction.ChantResourceFunction_Unspecified) {
 					AddCommandToVocab(nArg.Descriptor);
 					// The vocabulary is toggled after the statement is added, so the new statement
 					// is included when the vocabulary is enabled again.
@@ -503,8 +503,8 @@ namespace Chant.SpeechKit
 				// the new phrase is handled.
 				if (m_focusControl != null)
 				{
-					System.Type miControl = typeof(System.Windows.Forms.MenuItem);
-					if (miControl == m_focusControl.Component.GetType())
+					System.Type miType = typeof(System.Windows.Forms.MenuItem);
+					if (miType == m_focusControl.Component.GetType())
 					{
 						RaiseMenuUp(m_focusControl);
 						m_focusControl = null;
@@ -520,8 +520,8 @@ namespace Chant.SpeechKit
 				}
 
 				if (nArg != null) {
-					System.Type miControl = typeof(System.Windows.Forms.MenuItem);
-					switch ((ChantResourceFunction)nArg.ChantResourceFunction) {
+					System.Type miType = typeof(System.Windows.Forms.MenuItem);
+					switch (nArg.ChantResourceFunction) {
 						// We don't support a non-zero case for a button event -- PRE: Only to be called upon receiving an event
 						case ChantResourceFunction.ChantResourceFunction_ButtonPush:
 							{
@@ -536,7 +536,7 @@ namespace Chant.SpeechKit
 						case ChantResourceFunction.ChantResourceFunction_PushMenuButton:
 							{
 								NChantControl nControl = nArg.ChantControl;
-								if (miControl.IsInstanceOfType(nControl.Component))
+								if (miType.IsInstanceOfType(nControl.Component))
 								{
 									MenuItem mi = (MenuItem)nControl.Component;
 									mi.PerformClick();
@@ -592,11 +592,11 @@ namespace Chant.SpeechKit
 								// window handle of zero skips posting, but the chain still
 								// continues.
 								if (m_nChantSR != null) { // Only queue up event if we are recognitionsystem, otherwise ignore -- post win message might crash if it's a VBX
-									if ((IntPtr)nControl.Handle != IntPtr.Zero) {
+									if (nControl.Handle != IntPtr.Zero) {
 										// The scroll request is followed by an end-scroll message,
 										// so the control finishes the scroll operation.
 										m_nChantSR.PostMessage( nControl.Handle, 0x114, nArg.ScrollMessage, 0); // 0x114 = WM_HSCROLL
-										m_nChantSR.PostMessage( nControl.Handle, 0x114, 8, 0); // 8 = SpMessage.SB_ENDSCROLL
+										m_nChantSR.PostMessage( nControl.Handle, 0x114, 8, 0); // 8 = SB_ENDSCROLL
 									}
 								}
 								InvokeCommand(nArg.NextResourceID); // Set the next resource ID now
@@ -607,9 +607,9 @@ namespace Chant.SpeechKit
 							{
 								NChantControl nControl = nArg.ChantControl;
 								if (m_nChantSR != null) { // Only queue up event if we are recognitionsystem, otherwise ignore -- post win message might crash if it's a VBX
-									if ((IntPtr)nControl.Handle != IntPtr.Zero) {
+									if (nControl.Handle != IntPtr.Zero) {
 										m_nChantSR.PostMessage( nControl.Handle, 0x115, nArg.ScrollMessage, 0); // 0x115 = WM_VSCROLL
-										m_nChantSR.PostMessage( nControl.Handle, 0x115, 8, 0); // 8 = SpMessage.SB_ENDSCROLL
+										m_nChantSR.PostMessage( nControl.Handle, 0x115, 8, 0); // 8 = SB_ENDSCROLL
 									}
 								}
 								InvokeCommand(nArg.NextResourceID); // Set the next resource ID now
@@ -629,8 +629,7 @@ namespace Chant.SpeechKit
 									// If the dictation is currently disabled, then re-enable it since
 									// we are turning the list selection process on.
 
-									bool fStatus = false;
-									fStatus = m_nChantSR.IsResourceEnabled( nArg.VocabType, nArg.VocabID);
+									bool fStatus = m_nChantSR.IsResourceEnabled( nArg.VocabType, nArg.VocabID);
 									if( !fStatus )
 										m_nChantSR.EnableResource( nArg.VocabType, nArg.VocabID);
 								}
@@ -651,7 +650,7 @@ namespace Chant.SpeechKit
 						case ChantResourceFunction.ChantResourceFunction_ClearPushUp:
 							{
 								NChantControl nControl = nArg.ChantControl;
-								if (miControl.IsInstanceOfType(nControl.Component))
+								if (miType.IsInstanceOfType(nControl.Component))
 								{
 									MenuItem mi = (MenuItem)nControl.Component;
 									mi.PerformClick();
@@ -675,8 +674,8 @@ namespace Chant.SpeechKit
 			public void FireFocusControlEvent(string sCommand, int nVocabID)
 			{
 				if (m_focusControl != null) {
-					System.Type miControl = typeof(System.Windows.Forms.MenuItem);
-					if (miControl == m_focusControl.Component.GetType())
+					System.Type miType = typeof(System.Windows.Forms.MenuItem);
+					if (miType == m_focusControl.Component.GetType())
 					{
 						RaiseMenuUp(m_focusControl);
 						m_focusControl = null;
@@ -706,7 +705,7 @@ namespace Chant.SpeechKit
 					NChantControl nControl = nArg.ChantControl;
 					if (nControl != null)
 					{
-						switch ((ChantResourceFunction)nArg.ChantResourceFunction)
+						switch (nArg.ChantResourceFunction)
 						{
 							case ChantResourceFunction.ChantResourceFunction_Focus:
 								// Since nothing is mapped to a function of the same name this shortcircuits the code in CommandTable::OnRecognition's else statement
@@ -751,10 +750,9 @@ namespace Chant.SpeechKit
 											// there is a high confidence of falsely recognizing clusters with one
 											// word in common (the invariant being the combobox text)
 
-											bool fStatus = false;
 											// After a selection the list's vocabulary is turned
 											// off until the list is opened again.
-											fStatus = m_nChantSR.IsResourceEnabled( nArg.VocabType, nArg.VocabID);
+											bool fStatus = m_nChantSR.IsResourceEnabled( nArg.VocabType, nArg.VocabID);
 											if (fStatus)
 												m_nChantSR.DisableResource( nArg.VocabType, nArg.VocabID);
 										}
@@ -800,7 +798,7 @@ namespace Chant.SpeechKit
 				}
 
 				if (nArg != null) {
-					switch ((ChantResourceFunction)nArg.ChantResourceFunction) {
+					switch (nArg.ChantResourceFunction) {
 						// We don't support a non-zero case for a button event -- PRE: Only to be called upon receiving an event
 						case ChantResourceFunction.ChantResourceFunction_PostKeystroke:
 						case ChantResourceFunction.ChantResourceFunction_PostKeyDown:
@@ -986,8 +984,7 @@ namespace Chant.SpeechKit
 			/// Lookup based on the control component
 			public NCTArg LookupControlByComponent(Component aComponent)
 			{
-				NCTArg nArg = (NCTArg)m_HTCMComponents[aComponent];
-				return nArg;
+				return (NCTArg)m_HTCMComponents[aComponent];
 			}
 
 			/// Lookup the NCTArg object with the given vocab id handed in
@@ -1132,7 +1129,7 @@ namespace Chant.SpeechKit
 			// Failure: 0.
 			public int ParseWindow(string sDescriptor, ChantResourceFunction eChantResourceFunction, Component aForm, int nResourceID)
 			{
-				ArrayList nCmdHandleList = new ArrayList();
+				ArrayList alChildren = new ArrayList();
 				int nSubVocabID = 0;
 
 				// Watch window shutdown
@@ -1155,14 +1152,14 @@ namespace Chant.SpeechKit
 					|| eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_PushMenuButton
 					|| eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_Unspecified )
 				{
-					ParseMenuBar( eChantResourceFunction, aForm, nSubVocabID, nCmdHandleList, nResourceID);
+					ParseMenuBar( eChantResourceFunction, aForm, nSubVocabID, alChildren, nResourceID);
 				}
 
 				// Scan all child commandables when pushing buttons, or both
 				if( eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_ButtonPush
 					|| eChantResourceFunction == ChantResourceFunction.ChantResourceFunction_Unspecified )
 				{
-					GetChildControls( aForm, nSubVocabID, nCmdHandleList);
+					GetChildControls( aForm, nSubVocabID, alChildren);
 				}
 
 				// The window entry has an empty descriptor, so it cannot be triggered by speech.
@@ -1175,7 +1172,7 @@ namespace Chant.SpeechKit
 					nArg.VocabType = ChantSpeechResource.ChantSR_Command;
 
 					if (!m_RTRVMOwnerResourceIDs.ContainsKey(nArg.ResourceID))
-						m_RTRVMOwnerResourceIDs.Add(nArg.ResourceID,nCmdHandleList);
+						m_RTRVMOwnerResourceIDs.Add(nArg.ResourceID,alChildren);
 
 					return nArg.ResourceID;
 				}
@@ -1186,9 +1183,9 @@ namespace Chant.SpeechKit
 			/// Raise menu up (simulating a menu usage event) back to KB mode
 			private void RaiseMenuUp(NChantControl nControl)
 			{
-				System.Type miControl = typeof(System.Windows.Forms.MenuItem);
+				System.Type miType = typeof(System.Windows.Forms.MenuItem);
 				// If a menu was up we need to raise it back up
-				if (m_focusControl != null && miControl == nControl.Component.GetType())
+				if (m_focusControl != null && miType == nControl.Component.GetType())
 				{
 					MenuItem mi = (MenuItem)nControl.Component;
 					mi.PerformClick();
@@ -1254,7 +1251,6 @@ namespace Chant.SpeechKit
 						// stops matching immediately.
 						m_STCMCommands.Remove(nArg.Descriptor);
 					}
-					nArg = null;
 				}
 
 				// Remove the command from our resources buffer
@@ -1341,8 +1337,7 @@ namespace Chant.SpeechKit
 				if (nArg != null && nArg.VocabID > 0)
 				{
 					if (m_nChantSR != null) {
-						bool fStatus = false;
-						fStatus = m_nChantSR.IsResourceEnabled( nArg.VocabType, nArg.VocabID);
+						bool fStatus = m_nChantSR.IsResourceEnabled( nArg.VocabType, nArg.VocabID);
 						if (fStatus)
 							m_nChantSR.DisableResource( nArg.VocabType, nArg.VocabID);
 					}
@@ -1363,8 +1358,7 @@ namespace Chant.SpeechKit
 				if (nArg != null && nArg.VocabID > 0)
 				{
 					if (m_nChantSR != null) {
-						bool fStatus = false;
-						fStatus = m_nChantSR.IsResourceEnabled( nArg.VocabType, nArg.VocabID);
+						bool fStatus = m_nChantSR.IsResourceEnabled( nArg.VocabType, nArg.VocabID);
 						if (!fStatus)
 							m_nChantSR.EnableResource( nArg.VocabType, nArg.VocabID);
 					}
