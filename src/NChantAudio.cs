@@ -412,11 +412,11 @@ namespace Chant.SpeechKit
         {
             if (IsX64())
             {
-                return !(this.mcChantAudioX64 == null);
+                return this.mcChantAudioX64 != null;
             }
             else
             {
-                return !(this.mcChantAudio == null);
+                return this.mcChantAudio != null;
             }
         }
 
@@ -867,13 +867,13 @@ namespace Chant.SpeechKit
                     {
                         Object[] args = new Object[2];
                         args[0] = this;
-                        args[1] = anEvent; ;
+                        args[1] = anEvent;
                         if (this.mcOwner is Control)
                         {
-                            Control mcControl = (Control)this.mcOwner;
+                            Control ctl = (Control)this.mcOwner;
                             // Invoke throws if the control's handle has not been created or has
                             // been destroyed; that is recorded as the last error.
-                            mcControl.Invoke(HasEvent, args);
+                            ctl.Invoke(HasEvent, args);
                         }
                         else
                         {
@@ -908,7 +908,7 @@ namespace Chant.SpeechKit
             this.chantResultMessage = "One or more arguments are invalid";
             // Unchecked reinterpretation of the HRESULT bits: 0x80070057 becomes the negative int
             // -2147024809.
-            this.chantResult = (int)Convert.ToUInt32(0x80070057);
+            this.chantResult = unchecked((int)0x80070057);
             this.chantResultString = String.Format("0x{0:X}", 0x80070057);
         }
 
@@ -918,10 +918,9 @@ namespace Chant.SpeechKit
         /// </summary>
         private void SetLastError(Exception exp)
         {
-            String desc = exp.GetType().Name;
             int nFound;
         
-            switch (desc)
+            switch (exp.GetType().Name)
             {
                 case "ArgumentException":
                     SetArgumentException();
@@ -953,16 +952,13 @@ namespace Chant.SpeechKit
         /// </summary>
         private void SetLastException(UInt32 hResult)
         {
-            Exception exp;
-
             switch (hResult)
             {
                 case 0x80070057:    // invalid arguments
                     SetArgumentException();
                     return;
                 default:
-                    exp = Marshal.GetExceptionForHR((int)hResult);
-                    SetLastError(exp);
+                    SetLastError(Marshal.GetExceptionForHR((int)hResult));
                     break;
             }
         }

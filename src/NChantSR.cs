@@ -208,8 +208,7 @@ namespace Chant.SpeechKit
 							// A control is tied to the command only when both control and form are
 							// components; mouse clicks pass boxed coordinates instead.
 							if (aControl is Component && aForm is Component) { 
-							NChantControl nChantControl = new NChantControl ((Component) aControl, (Component) aForm);
-							arg.ChantControl = nChantControl;
+							arg.ChantControl = new NChantControl ((Component) aControl, (Component) aForm);
 						}
 						
 							switch (eChantResourceFunction) {
@@ -236,17 +235,16 @@ namespace Chant.SpeechKit
 									break;
 								case ChantResourceFunction.VirtualKeyAlt:
 									arg.VKey = nOption;
-									// The modifier virtual-key codes are 18 for Alt, 17 for Ctrl
-									// and 16 for Shift; 0 means no modifier.
-									arg.AVKey = 18;
+									// Keys.Menu is the Alt key; 0 means no modifier.
+									arg.AVKey = (int) System.Windows.Forms.Keys.Menu;
 									break;
 								case ChantResourceFunction.VirtualKeyCtrl:
 									arg.VKey = nOption;
-									arg.AVKey = 17;
+									arg.AVKey = (int) System.Windows.Forms.Keys.ControlKey;
 									break;
 								case ChantResourceFunction.VirtualKeyShift:
 									arg.VKey = nOption;
-									arg.AVKey = 16;
+									arg.AVKey = (int) System.Windows.Forms.Keys.ShiftKey;
 									break;
 								case ChantResourceFunction.ScrollUp:
 								case ChantResourceFunction.ScrollDown:
@@ -356,7 +354,7 @@ namespace Chant.SpeechKit
 			switch (eChantSpeechResource) {
 				case ChantSpeechResource.Command:
 					if (nCommandTable != null) {
-						uint hResult = (uint) nCommandTable.DisableCommand (nResourceID);
+						uint hResult = nCommandTable.DisableCommand (nResourceID);
 						if (hResult != 0) {
 							SetLastException (hResult);
 						}
@@ -367,7 +365,7 @@ namespace Chant.SpeechKit
 				case ChantSpeechResource.ListBox:
 				case ChantSpeechResource.ComboBox:
 					if (nCommandTable != null) {
-						uint hResult = (uint) nCommandTable.DisableControl (nResourceID);
+						uint hResult = nCommandTable.DisableControl (nResourceID);
 						if (hResult != 0) {
 							SetLastException (hResult);
 						}
@@ -482,7 +480,7 @@ namespace Chant.SpeechKit
 			switch (eChantSpeechResource) {
 				case ChantSpeechResource.Command:
 					if (nCommandTable != null) {
-						uint hResult = (uint) nCommandTable.EnableCommand (nResourceID);
+						uint hResult = nCommandTable.EnableCommand (nResourceID);
 						if (hResult != 0) {
 							SetLastException (hResult);
 						}
@@ -493,7 +491,7 @@ namespace Chant.SpeechKit
 				case ChantSpeechResource.ListBox:
 				case ChantSpeechResource.ComboBox:
 					if (nCommandTable != null) {
-						uint hResult = (uint) nCommandTable.EnableControl (nResourceID);
+						uint hResult = nCommandTable.EnableControl (nResourceID);
 						if (hResult != 0) {
 							SetLastException (hResult);
 						}
@@ -834,7 +832,7 @@ namespace Chant.SpeechKit
 			switch (eChantSpeechResource) {
 				case ChantSpeechResource.Command:
 					if (nCommandTable != null) {
-						uint hResult = (uint) nCommandTable.InvokeCommand (nResourceID);
+						uint hResult = nCommandTable.InvokeCommand (nResourceID);
 						if (hResult != 0) {
 							SetLastException (hResult);
 						}
@@ -1064,7 +1062,7 @@ namespace Chant.SpeechKit
 					if (nCommandTable != null) {
 						NCTArg arg = nCommandTable.GetCommandByResourceID (nResourceID);
 						if (arg != null) {
-							uint hResult = (uint) nCommandTable.RemoveCommand (nResourceID);
+							uint hResult = nCommandTable.RemoveCommand (nResourceID);
 							if (hResult != 0) {
 								SetLastException (hResult);
 							}
@@ -1074,7 +1072,7 @@ namespace Chant.SpeechKit
 					break;
 				case ChantSpeechResource.EditControl:
 					if (nCommandTable != null) {
-						uint hResult = (uint) nCommandTable.RemoveCommand (nResourceID);
+						uint hResult = nCommandTable.RemoveCommand (nResourceID);
 						if (hResult != 0) {
 							SetLastException (hResult);
 						}
@@ -1109,7 +1107,7 @@ namespace Chant.SpeechKit
 									SetLastError (exp);
 								}
 							}
-							uint hResult = (uint) nCommandTable.RemoveCommand (nResourceID);
+							uint hResult = nCommandTable.RemoveCommand (nResourceID);
 							if (hResult != 0) {
 								SetLastException (hResult);
 							}
@@ -1131,7 +1129,7 @@ namespace Chant.SpeechKit
 							int ncCmdIDs = aChildCmdIDs.Count;
 							for (int i = 0; i < ncCmdIDs; i++) {
 								int nCmdID = (int) aChildCmdIDs [i];
-								uint hResult = (uint) nCommandTable.RemoveCommand (nCmdID);
+								uint hResult = nCommandTable.RemoveCommand (nCmdID);
 								if (hResult != 0) {
 									SetLastException (hResult);
 								}
@@ -1292,14 +1290,9 @@ namespace Chant.SpeechKit
 			}
 			try {
 				if (IsX64 ()) {
-					// unchecked lets -1 be cast to the audio format enum in a constant expression.
-					unchecked {
-						((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (null, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerification, (NSpeechKitX64Lib.ChantAudioFormat) (-1), null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitX64Lib.ChantAudioFormat) (-1), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
-					}
+					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (null, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerification, NSpeechKitX64Lib.ChantAudioFormat.CAFDefault, null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, NSpeechKitX64Lib.ChantAudioFormat.CAFDefault, (NSpeechKitX64Lib.ChantRecordingStyle) 0);
 				} else {
-					unchecked {
-						((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (null, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerification, (NSpeechKitLib.ChantAudioFormat) (-1), null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitLib.ChantAudioFormat) (-1), (NSpeechKitLib.ChantRecordingStyle) 0);
-					}
+					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (null, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerification, NSpeechKitLib.ChantAudioFormat.CAFDefault, null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, NSpeechKitLib.ChantAudioFormat.CAFDefault, (NSpeechKitLib.ChantRecordingStyle) 0);
 				}
 				ClearLastError ();
 			}catch (Exception exp) {
@@ -1315,9 +1308,9 @@ namespace Chant.SpeechKit
 			}
 			try {
 				if (IsX64 ()) {
-					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (null, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerification, unchecked((NSpeechKitX64Lib.ChantAudioFormat) (-1)), sRecordingResult, (NSpeechKitX64Lib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitX64Lib.ChantRecordingStyle) eChantRecordingStyle);
+					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (null, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerification, NSpeechKitX64Lib.ChantAudioFormat.CAFDefault, sRecordingResult, (NSpeechKitX64Lib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitX64Lib.ChantRecordingStyle) eChantRecordingStyle);
 				} else {
-					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (null, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerification, unchecked((NSpeechKitLib.ChantAudioFormat) (-1)), sRecordingResult, (NSpeechKitLib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitLib.ChantRecordingStyle) eChantRecordingStyle);
+					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (null, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerification, NSpeechKitLib.ChantAudioFormat.CAFDefault, sRecordingResult, (NSpeechKitLib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitLib.ChantRecordingStyle) eChantRecordingStyle);
 				}
 				ClearLastError ();
 			}catch (Exception exp) {
@@ -1340,20 +1333,16 @@ namespace Chant.SpeechKit
 					// including "x.y.wav", is treated as a dictation source at 11 kHz PCM.
 					if (i == sRecording.Length - 4 && sRecording.Length > 4) {
 						if (IsX64 ()) {
-							unchecked {
-								((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, (NSpeechKitX64Lib.ChantAudioFormat) (-1), null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitX64Lib.ChantAudioFormat) (-1), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
-							}
+							((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, NSpeechKitX64Lib.ChantAudioFormat.CAFDefault, null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, NSpeechKitX64Lib.ChantAudioFormat.CAFDefault, (NSpeechKitX64Lib.ChantRecordingStyle) 0);
 						} else {
-							unchecked {
-								((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, (NSpeechKitLib.ChantAudioFormat) (-1), null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, (NSpeechKitLib.ChantAudioFormat) (-1), (NSpeechKitLib.ChantRecordingStyle) 0);
-							}
+							((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, NSpeechKitLib.ChantAudioFormat.CAFDefault, null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, NSpeechKitLib.ChantAudioFormat.CAFDefault, (NSpeechKitLib.ChantRecordingStyle) 0);
 						}
 						ClearLastError ();
 					} else {
 						if (IsX64 ()) {
-							((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerDictationFromFile, NSpeechKitX64Lib.ChantAudioFormat.ChantWAV11PCM, null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitX64Lib.ChantAudioFormat) (-1)), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
+							((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerDictationFromFile, NSpeechKitX64Lib.ChantAudioFormat.ChantWAV11PCM, null, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, NSpeechKitX64Lib.ChantAudioFormat.CAFDefault, (NSpeechKitX64Lib.ChantRecordingStyle) 0);
 						} else {
-							((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerDictationFromFile, NSpeechKitLib.ChantAudioFormat.ChantWAV11PCM, null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitLib.ChantAudioFormat) (-1)), (NSpeechKitLib.ChantRecordingStyle) 0);
+							((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerDictationFromFile, NSpeechKitLib.ChantAudioFormat.ChantWAV11PCM, null, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, NSpeechKitLib.ChantAudioFormat.CAFDefault, (NSpeechKitLib.ChantRecordingStyle) 0);
 						}
 						ClearLastError ();
 					}
@@ -1373,9 +1362,9 @@ namespace Chant.SpeechKit
 			}
 			try {
 				if (IsX64 ()) {
-					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, unchecked((NSpeechKitX64Lib.ChantAudioFormat) (-1)), sRecordingResult, (NSpeechKitX64Lib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitX64Lib.ChantRecordingStyle) eChantRecordingStyle);
+					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (sRecording, 0, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, NSpeechKitX64Lib.ChantAudioFormat.CAFDefault, sRecordingResult, (NSpeechKitX64Lib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitX64Lib.ChantRecordingStyle) eChantRecordingStyle);
 				} else {
-					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, unchecked((NSpeechKitLib.ChantAudioFormat) (-1)), sRecordingResult, (NSpeechKitLib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitLib.ChantRecordingStyle) eChantRecordingStyle);
+					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (sRecording, 0, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerVerificationFromFile, NSpeechKitLib.ChantAudioFormat.CAFDefault, sRecordingResult, (NSpeechKitLib.ChantRecordingResult)eChantRecordingResult, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormatRecordingResult, (NSpeechKitLib.ChantRecordingStyle) eChantRecordingStyle);
 				}
 				ClearLastError ();
 			}catch (Exception exp) {
@@ -1408,9 +1397,9 @@ namespace Chant.SpeechKit
 			}
 			try {
 				if (IsX64 ()) {
-					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (bRecording, nRecordingSize, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerDictation, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormat, 0, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitX64Lib.ChantAudioFormat) (-1)), (NSpeechKitX64Lib.ChantRecordingStyle) 0);
+					((NSpeechKitX64Lib.INChantSR) mcChantSRX64).StartRecording (bRecording, nRecordingSize, NSpeechKitX64Lib.ChantRecordingObject.RecordingSpeakerDictation, (NSpeechKitX64Lib.ChantAudioFormat)eChantAudioFormat, 0, NSpeechKitX64Lib.ChantRecordingResult.RecordingResultFAR, NSpeechKitX64Lib.ChantAudioFormat.CAFDefault, (NSpeechKitX64Lib.ChantRecordingStyle) 0);
 				} else {
-					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (bRecording, nRecordingSize, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerDictation, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormat, 0, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, unchecked((NSpeechKitLib.ChantAudioFormat) (-1)), (NSpeechKitLib.ChantRecordingStyle) 0);
+					((NSpeechKitLib.INChantSR) mcChantSR).StartRecording (bRecording, nRecordingSize, NSpeechKitLib.ChantRecordingObject.RecordingSpeakerDictation, (NSpeechKitLib.ChantAudioFormat)eChantAudioFormat, 0, NSpeechKitLib.ChantRecordingResult.RecordingResultFAR, NSpeechKitLib.ChantAudioFormat.CAFDefault, (NSpeechKitLib.ChantRecordingStyle) 0);
 				}
 				ClearLastError ();
 			}catch (Exception exp) {
@@ -1682,9 +1671,9 @@ namespace Chant.SpeechKit
 		private void SetArgumentException ()
 		{
 			chantResultMessage = "One or more arguments are invalid";
-			// 0x80070057 does not fit in int; going through uint stores it as the negative int
-			// with the same bits.
-			chantResult = (int) Convert.ToUInt32 (0x80070057);
+			// 0x80070057 does not fit in int; unchecked stores it as the negative int with the
+			// same bits.
+			chantResult = unchecked ((int) 0x80070057);
 			chantResultString = String.Format ("0x{0:X}", 0x80070057);
 		}
 	

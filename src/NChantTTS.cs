@@ -338,11 +338,11 @@ namespace Chant.SpeechKit
         {
             if (IsX64())
             {
-                return !(this.mcChantTTSX64 == null);
+                return this.mcChantTTSX64 != null;
             }
             else
             {
-                return !(this.mcChantTTS == null);
+                return this.mcChantTTS != null;
             }
         }
 
@@ -550,7 +550,7 @@ namespace Chant.SpeechKit
         private void SetArgumentException()
         {
             this.chantResultMessage = "One or more arguments are invalid";
-            this.chantResult = (int)Convert.ToUInt32(0x80070057);
+            this.chantResult = unchecked((int)0x80070057);
             this.chantResultString = String.Format("0x{0:X}", 0x80070057);
         }
 

@@ -175,7 +175,7 @@ namespace Chant.SpeechKit
 			get
 			{
 				// Any nonzero value counts as true, not just 1.
-				return ! ( m_nChantTTS.GetResourceNumberProperty( ChantResourceNumberProperty.CHANT_RESOURCE_IXTTS_EVT_EOF_NUM_PROP, m_nEventID, 0) == 0);
+				return m_nChantTTS.GetResourceNumberProperty( ChantResourceNumberProperty.CHANT_RESOURCE_IXTTS_EVT_EOF_NUM_PROP, m_nEventID, 0) != 0;
 			}
 		}
 
@@ -209,7 +209,7 @@ namespace Chant.SpeechKit
 			get
 			{
 				// Nonzero means true, the same rule as EOF.
-				return ! ( m_nChantTTS.GetResourceNumberProperty( ChantResourceNumberProperty.CHANT_RESOURCE_IXTTS_EVT_FLUSH_NUM_PROP, m_nEventID, 0) == 0);
+				return m_nChantTTS.GetResourceNumberProperty( ChantResourceNumberProperty.CHANT_RESOURCE_IXTTS_EVT_FLUSH_NUM_PROP, m_nEventID, 0) != 0;
 			}
 		}
 

@@ -268,7 +268,7 @@ namespace Chant.SpeechKit
         {
             get
             {
-                return (ChantStringProperty)this.m_nChantSR.GetResourceNumberProperty(ChantResourceNumberProperty.CHRN_STRING_PROPERTY, this.m_nEventID, 0, 0); ;
+                return (ChantStringProperty)this.m_nChantSR.GetResourceNumberProperty(ChantResourceNumberProperty.CHRN_STRING_PROPERTY, this.m_nEventID, 0, 0);
             }
         }
 
@@ -299,8 +299,7 @@ namespace Chant.SpeechKit
             get
             {
                 UInt64 nVal = this.m_nChantSR.GetResourceLargeNumberProperty(ChantResourceNumberProperty.CHRY_TIME_STAMP_BEGIN, this.m_nEventID, 0, 0);
-                DateTime dVal = DateTime.FromFileTimeUtc((long)nVal);
-                return dVal;
+                return DateTime.FromFileTimeUtc((long)nVal);
             }
         }
 
@@ -309,8 +308,7 @@ namespace Chant.SpeechKit
             get
             {
                 UInt64 nVal = this.m_nChantSR.GetResourceLargeNumberProperty(ChantResourceNumberProperty.CHRY_TIME_STAMP_END, this.m_nEventID, 0, 0);
-                DateTime dVal = DateTime.FromFileTimeUtc((long)nVal);
-                return dVal;
+                return DateTime.FromFileTimeUtc((long)nVal);
             }
         }
 
@@ -325,12 +323,12 @@ namespace Chant.SpeechKit
 
     // === NChantAudioMixer =================================
 
+    /// <summary>
+    /// Per-mixer view over NChantAudio. The mixer ID goes in the first index and the other
+    /// indexes are 0. Every read updates the audio object's last error.
+    /// </summary>
     public class NChantAudioMixer
     {
-        /// <summary>
-        /// Per-mixer view over NChantAudio. The mixer ID goes in the first index and the other
-        /// indexes are 0. Every read updates the audio object's last error.
-        /// </summary>
         private NChantAudio m_nChantAudio;
         private int m_nMixerID;
 
