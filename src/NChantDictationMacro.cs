@@ -43,7 +43,6 @@ namespace Chant.SpeechKit
         }
 
         /// <summary>
-
         /// Destructor of an instance of the <b>NChantDictationMacro Class</b>
         /// </summary>
         ~NChantDictationMacro()

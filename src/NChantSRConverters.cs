@@ -38,26 +38,26 @@ namespace Chant.SpeechKit
 			if ((destinationType == typeof(string)) && (value is ChantSRFeature)) {
 				ChantSRFeature eChantSRFeature = (ChantSRFeature) value;
 				string sChantSRFeature = "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x1) == 0x1) ? "CSRFIndepSpeaker, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x2) == 0x2) ? "CSRFIndepMicrophone, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x4) == 0x4) ? "CSRFTrainWord, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x8) == 0x8) ? "CSRFTrainPhonetic, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x10) == 0x10) ? "CSRFWildCard, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x20) == 0x20) ? "CSRFAnyWord, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x40) == 0x40) ? "CSRFPCOptimized, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x80) == 0x80) ? "CSRFPhoneOptimized, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x100) == 0x100) ? "CSRFGramList, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x200) == 0x200) ? "CSRFGramLink, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x400) == 0x400) ? "CSRFMultilingual, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x800) == 0x800) ? "CSRFGramRecursive, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x1000) == 0x1000) ? "CSRFIPAUnicode, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x2000) == 0x2000) ? "CSRFSingleInstance, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x4000) == 0x4000) ? "CSRFThreadSafe, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x8000) == 0x8000) ? "CSRFFixedAudio, " : "";
-				sChantSRFeature += (((int) eChantSRFeature & 0x10000) == 0x10000) ? "CSRFIPAWord, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFIndepSpeaker) == (int) ChantSRFeature.CSRFIndepSpeaker) ? "CSRFIndepSpeaker, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFIndepMicrophone) == (int) ChantSRFeature.CSRFIndepMicrophone) ? "CSRFIndepMicrophone, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFTrainWord) == (int) ChantSRFeature.CSRFTrainWord) ? "CSRFTrainWord, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFTrainPhonetic) == (int) ChantSRFeature.CSRFTrainPhonetic) ? "CSRFTrainPhonetic, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFWildCard) == (int) ChantSRFeature.CSRFWildCard) ? "CSRFWildCard, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFAnyWord) == (int) ChantSRFeature.CSRFAnyWord) ? "CSRFAnyWord, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFPCOptimized) == (int) ChantSRFeature.CSRFPCOptimized) ? "CSRFPCOptimized, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFPhoneOptimized) == (int) ChantSRFeature.CSRFPhoneOptimized) ? "CSRFPhoneOptimized, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFGramList) == (int) ChantSRFeature.CSRFGramList) ? "CSRFGramList, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFGramLink) == (int) ChantSRFeature.CSRFGramLink) ? "CSRFGramLink, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFMultilingual) == (int) ChantSRFeature.CSRFMultilingual) ? "CSRFMultilingual, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFGramRecursive) == (int) ChantSRFeature.CSRFGramRecursive) ? "CSRFGramRecursive, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFIPAUnicode) == (int) ChantSRFeature.CSRFIPAUnicode) ? "CSRFIPAUnicode, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFSingleInstance) == (int) ChantSRFeature.CSRFSingleInstance) ? "CSRFSingleInstance, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFThreadSafe) == (int) ChantSRFeature.CSRFThreadSafe) ? "CSRFThreadSafe, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFFixedAudio) == (int) ChantSRFeature.CSRFFixedAudio) ? "CSRFFixedAudio, " : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFIPAWord) == (int) ChantSRFeature.CSRFIPAWord) ? "CSRFIPAWord, " : "";
 				// The last entry has no trailing separator, unlike the others; TrimEnd below
 				// covers the case where it is not set.
-				sChantSRFeature += (((int) eChantSRFeature & 0x20000) == 0x20000) ? "CSRFSAPI4" : "";
+				sChantSRFeature += (((int) eChantSRFeature & (int) ChantSRFeature.CSRFSAPI4) == (int) ChantSRFeature.CSRFSAPI4) ? "CSRFSAPI4" : "";
 				// Removes the final ", " left by the last matched flag. A mask of zero, or one
 				// with only bits above 0x20000, gives an empty string.
 				sChantSRFeature = sChantSRFeature.TrimEnd(new char[]{',', ' '});
@@ -97,9 +97,9 @@ namespace Chant.SpeechKit
 				ChantSRGram eChantSRGram = (ChantSRGram) value;
 				string sChantSRGram = "";
 				// For example, a mask of 0x3 gives "CSRGCFG, CSRGDictation".
-				sChantSRGram += (((int) eChantSRGram & 0x1) == 0x1) ? "CSRGCFG, " : "";
-				sChantSRGram += (((int) eChantSRGram & 0x2) == 0x2) ? "CSRGDictation, " : "";
-				sChantSRGram += (((int) eChantSRGram & 0x4) == 0x4) ? "CSRGLimitedDomain, " : "";
+				sChantSRGram += (((int) eChantSRGram & (int) ChantSRGram.CSRGCFG) == (int) ChantSRGram.CSRGCFG) ? "CSRGCFG, " : "";
+				sChantSRGram += (((int) eChantSRGram & (int) ChantSRGram.CSRGDictation) == (int) ChantSRGram.CSRGDictation) ? "CSRGDictation, " : "";
+				sChantSRGram += (((int) eChantSRGram & (int) ChantSRGram.CSRGLimitedDomain) == (int) ChantSRGram.CSRGLimitedDomain) ? "CSRGLimitedDomain, " : "";
 				sChantSRGram = sChantSRGram.TrimEnd(new char[]{',', ' '});
 				return (sChantSRGram);
 			}
@@ -136,27 +136,27 @@ namespace Chant.SpeechKit
 			if ((destinationType == typeof(string)) && (value is ChantSRInterface)) {
 				ChantSRInterface eChantSRInterface = (ChantSRInterface) value;
 				string sChantSRInterface = "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x1) == 0x1) ? "CSRIILexPronounce, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x2) == 0x2) ? "CSRIISRAttributes, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x4) == 0x4) ? "CSRIISRCentral, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x8) == 0x8) ? "CSRIISRDialogs, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x10) == 0x10) ? "CSRIISRGramCommon, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x20) == 0x20) ? "CSRIISRGramCFG, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x40) == 0x40) ? "CSRIISRGramDictation, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIILexPronounce) == (int) ChantSRInterface.CSRIILexPronounce) ? "CSRIILexPronounce, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISRAttributes) == (int) ChantSRInterface.CSRIISRAttributes) ? "CSRIISRAttributes, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISRCentral) == (int) ChantSRInterface.CSRIISRCentral) ? "CSRIISRCentral, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISRDialogs) == (int) ChantSRInterface.CSRIISRDialogs) ? "CSRIISRDialogs, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISRGramCommon) == (int) ChantSRInterface.CSRIISRGramCommon) ? "CSRIISRGramCommon, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISRGramCFG) == (int) ChantSRInterface.CSRIISRGramCFG) ? "CSRIISRGramCFG, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISRGramDictation) == (int) ChantSRInterface.CSRIISRGramDictation) ? "CSRIISRGramDictation, " : "";
 				// The label text is shown to users exactly as written here, so changing it changes
 				// what the grid displays.
-				sChantSRInterface += (((int) eChantSRInterface & 0x80) == 0x80) ? "CSRIISRGramInserionGUI, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x100) == 0x100) ? "CSRIISResBasic, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x200) == 0x200) ? "CSRIISResMerge, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x400) == 0x400) ? "CSRIISResAudio, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x800) == 0x800) ? "CSRIISResCorrection, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x1000) == 0x1000) ? "CSRIISResEval, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x2000) == 0x2000) ? "CSRIISResGraph, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x4000) == 0x4000) ? "CSRIISResMemory, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x8000) == 0x8000) ? "CSRIISResModifyGUI, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x10000) == 0x10000) ? "CSRIISResSpeaker, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x20000) == 0x20000) ? "CSRIISRSpeaker, " : "";
-				sChantSRInterface += (((int) eChantSRInterface & 0x40000) == 0x40000) ? "CSRIISResScores" : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISRGramInserionGUI) == (int) ChantSRInterface.CSRIISRGramInserionGUI) ? "CSRIISRGramInserionGUI, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResBasic) == (int) ChantSRInterface.CSRIISResBasic) ? "CSRIISResBasic, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResMerge) == (int) ChantSRInterface.CSRIISResMerge) ? "CSRIISResMerge, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResAudio) == (int) ChantSRInterface.CSRIISResAudio) ? "CSRIISResAudio, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResCorrection) == (int) ChantSRInterface.CSRIISResCorrection) ? "CSRIISResCorrection, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResEval) == (int) ChantSRInterface.CSRIISResEval) ? "CSRIISResEval, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResGraph) == (int) ChantSRInterface.CSRIISResGraph) ? "CSRIISResGraph, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResMemory) == (int) ChantSRInterface.CSRIISResMemory) ? "CSRIISResMemory, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResModifyGUI) == (int) ChantSRInterface.CSRIISResModifyGUI) ? "CSRIISResModifyGUI, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResSpeaker) == (int) ChantSRInterface.CSRIISResSpeaker) ? "CSRIISResSpeaker, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISRSpeaker) == (int) ChantSRInterface.CSRIISRSpeaker) ? "CSRIISRSpeaker, " : "";
+				sChantSRInterface += (((int) eChantSRInterface & (int) ChantSRInterface.CSRIISResScores) == (int) ChantSRInterface.CSRIISResScores) ? "CSRIISResScores" : "";
 				// Bits outside the listed ones are dropped silently rather than shown as numbers.
 				sChantSRInterface = sChantSRInterface.TrimEnd(new char[]{',', ' '});
 				return (sChantSRInterface);

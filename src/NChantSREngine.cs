@@ -134,7 +134,7 @@ namespace Chant.SpeechKit
 			{
 				// The int value is shown through ChantSRLanguageConverter, which adds the culture
 				// name when one is known.
-				return ((int) _nChantObject.GetResourceNumberProperty(
+				return (_nChantObject.GetResourceNumberProperty(
 					ChantResourceNumberProperty.CSRSPDATALANGUAGE, 
 					_nEngineID, 0, 0));
 			}

@@ -16,9 +16,6 @@ namespace Chant.SpeechKit
 			recognizer = nChantSR;
 			speakerIndex = nSpeakerID;
 		}
-		static NChantSpeaker()
-		{
-		}
 
 		public string Description
 		{
@@ -27,7 +24,7 @@ namespace Chant.SpeechKit
 			{
 				// The speaker index selects the profile; sub-index and option stay zero at speaker
 				// level.
-				return (string)GetStringProperty(recognizer, (Chant.Shared.ChantResourceStringProperty)46, speakerIndex, 0, 0);
+				return (string)GetStringProperty(recognizer, Chant.Shared.ChantResourceStringProperty.CHSR_STRING_SPEAKER_DESCRIPTION, speakerIndex, 0, 0);
 			}
 		}
 
@@ -36,7 +33,7 @@ namespace Chant.SpeechKit
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return (string)GetStringProperty(recognizer, (Chant.Shared.ChantResourceStringProperty)45, speakerIndex, 0, 0);
+				return (string)GetStringProperty(recognizer, Chant.Shared.ChantResourceStringProperty.CHSR_STRING_SPEAKER_NAME, speakerIndex, 0, 0);
 			}
 		}
 

@@ -18,9 +18,6 @@ namespace Chant.SpeechKit
 			speakerIndex = nSpeakerID;
 			enrollmentIndex = nEnrollmentID;
 		}
-		static NChantSpeakerEnrollment()
-		{
-		}
 
 		public string EnrollID
 		{
@@ -28,7 +25,7 @@ namespace Chant.SpeechKit
 			get
 			{
 				// The enrollment index goes in the sub-index slot, beneath the speaker index.
-				return (string)GetStringProperty(recognizer, (Chant.Shared.ChantResourceStringProperty)48, speakerIndex, enrollmentIndex, 0);
+				return (string)GetStringProperty(recognizer, Chant.Shared.ChantResourceStringProperty.CHSR_STRING_ENROLLMENT_ID, speakerIndex, enrollmentIndex, 0);
 			}
 		}
 
@@ -37,7 +34,7 @@ namespace Chant.SpeechKit
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return (string)GetStringProperty(recognizer, (Chant.Shared.ChantResourceStringProperty)47, speakerIndex, enrollmentIndex, 0);
+				return (string)GetStringProperty(recognizer, Chant.Shared.ChantResourceStringProperty.CHSR_STRING_ENROLLMENT_DESCRIPTION, speakerIndex, enrollmentIndex, 0);
 			}
 		}
 
@@ -46,7 +43,7 @@ namespace Chant.SpeechKit
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return (string)GetStringProperty(recognizer, (Chant.Shared.ChantResourceStringProperty)49, speakerIndex, enrollmentIndex, 0);
+				return (string)GetStringProperty(recognizer, Chant.Shared.ChantResourceStringProperty.CHSR_STRING_ENROLLMENT_LANGUAGE, speakerIndex, enrollmentIndex, 0);
 			}
 		}
 

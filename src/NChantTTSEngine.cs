@@ -83,14 +83,14 @@ namespace Chant.SpeechKit
 		public override int EngineFeatures
         {
             // Unlike Features, this is a plain int that no converter decodes.
-            get { return(_nChantObject.GetResourceNumberProperty((ChantResourceNumberProperty)(ChantResourceNumberProperty.CHTT_NUMBER_ENGINE_ENGINEFEATURES), _nEngineID, 0)); }
+            get { return(_nChantObject.GetResourceNumberProperty(ChantResourceNumberProperty.CHTT_NUMBER_ENGINE_ENGINEFEATURES, _nEngineID, 0)); }
         }
 
 		/// <summary>
 		/// Gets ChantTTSFeature, the features for a SAPI 4 voice.
 		/// </summary>
 		[Category("ChantTTSEngine"), ReadOnly(true)]
-		[TypeConverterAttribute(typeof(ChantTTSFeatureConverter))]
+		[TypeConverter(typeof(ChantTTSFeatureConverter))]
 		[Description("The features for a SAPI 4 voice.")]
         public ChantTTSFeature Features
         {
@@ -148,7 +148,7 @@ namespace Chant.SpeechKit
 		{
 			// The language converter shows this number with the culture display name when one
 			// exists.
-			get { return (Int32)(_nChantObject.GetResourceNumberProperty(ChantResourceNumberProperty.CHTT_NUMBER_ENGINE_LANGUAGEID, _nEngineID, 0)); }
+			get { return _nChantObject.GetResourceNumberProperty(ChantResourceNumberProperty.CHTT_NUMBER_ENGINE_LANGUAGEID, _nEngineID, 0); }
 		}
 
 		/// <summary>
