@@ -9,7 +9,6 @@ namespace Chant.SpeechKit.Tests
 {
     public class AudioAndVoiceTests
     {
-        // Job 13
         [Fact]
         public void PlaybackFromFileAndBufferIsReportedByEvents()
         {
@@ -45,7 +44,6 @@ namespace Chant.SpeechKit.Tests
             File.Delete(file);
         }
 
-        // Job 14
         [Fact]
         public void RecordingWritesAWavFile()
         {
@@ -63,7 +61,6 @@ namespace Chant.SpeechKit.Tests
             File.Delete(file);
         }
 
-        // Job 15
         [Fact]
         public void DevicesMixersAndSettings()
         {
@@ -86,7 +83,6 @@ namespace Chant.SpeechKit.Tests
             Assert.True(Ui.Logged("NChantAudio.ShowDialog(7, 0, , )"));
         }
 
-        // Job 16
         [Fact]
         public void TextIsSpokenWordByWordAndTheVoiceDescribed()
         {

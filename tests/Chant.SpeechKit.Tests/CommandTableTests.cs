@@ -9,7 +9,6 @@ namespace Chant.SpeechKit.Tests
 {
     public class CommandTableTests
     {
-        // Job 7
         [Fact]
         public void VoiceCommandsPostKeysAndScrollsAndMoveFocus()
         {
@@ -55,7 +54,6 @@ namespace Chant.SpeechKit.Tests
             }
         }
 
-        // Job 9
         [Fact]
         public void ListComboAndEditBoxesTakeSpokenEntries()
         {
@@ -95,7 +93,6 @@ namespace Chant.SpeechKit.Tests
             }
         }
 
-        // Job 17
         [Fact]
         public void TextToSpeechCommandTablePostsThroughTheVoice()
         {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Chant.SpeechKit.Tests
 {
-    // Job 18: the converters that show engine values in a property grid.
+    // The converters that show engine values in a property grid.
     public class ConverterTests
     {
         private static string Show(TypeConverter converter, object value)

@@ -11,7 +11,6 @@ namespace Chant.SpeechKit.Tests
         private const int E_INVALIDARG = unchecked((int)0x80070057);
         private const int E_NOINTERFACE = unchecked((int)0x80004002);
 
-        // Job 11
         [Fact]
         public void LastErrorTellsEngineFailuresBadArgumentsAndAMissingEngine()
         {

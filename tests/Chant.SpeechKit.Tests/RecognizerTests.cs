@@ -14,7 +14,6 @@ namespace Chant.SpeechKit.Tests
 {
     public class RecognizerTests
     {
-        // Job 1
         [Fact]
         public void RecognizerStartsWithOrWithoutOwnerAndReleases()
         {
@@ -39,7 +38,6 @@ namespace Chant.SpeechKit.Tests
             new NChantSR();
         }
 
-        // Job 2
         [Fact]
         public void VocabulariesAreBuiltEnabledAndRetained()
         {
@@ -75,7 +73,6 @@ namespace Chant.SpeechKit.Tests
             Assert.Equal(0, sr.GetLastError());
         }
 
-        // Job 3
         [Fact]
         public void VocabularyIsSavedAndLoaded()
         {
@@ -96,7 +93,6 @@ namespace Chant.SpeechKit.Tests
             File.Delete(file);
         }
 
-        // Job 4
         [Fact]
         public void SettingsAndCapabilities()
         {
@@ -121,7 +117,6 @@ namespace Chant.SpeechKit.Tests
             Assert.Equal(1, sr.GetResourceCount(ChantSpeechResource.ChantSR_Event, 0, 0));
         }
 
-        // Job 5
         [Fact]
         public void RecordingIsControlledAndAFileNamePicksVerificationOrDictation()
         {
@@ -163,7 +158,6 @@ namespace Chant.SpeechKit.Tests
             File.Delete(dictation);
         }
 
-        // Job 6
         [Fact]
         public void ResultsArriveOnTheOwnersThreadWithAlternatesAndWords()
         {
@@ -242,7 +236,6 @@ namespace Chant.SpeechKit.Tests
             Assert.Equal(unchecked((int)0x80131509), unowned.GetLastError());
         }
 
-        // Job 10
         [Fact]
         public void EngineAndProfilesAreShownThroughTheirViews()
         {
@@ -274,7 +267,6 @@ namespace Chant.SpeechKit.Tests
             Assert.Equal("To whom it may concern", template.GetChantDictationTemplateField(0).DefaultText);
         }
 
-        // Job 12
         [Fact]
         public void InputTelephonyAndDialogsGoToTheEngine()
         {

@@ -7,7 +7,6 @@ namespace Chant.SpeechKit.Tests
 {
     public class WindowTests
     {
-        // Job 8
         [Fact]
         public void SpokenCaptionsAndMenuItemsClickThemUntilRemoved()
         {
